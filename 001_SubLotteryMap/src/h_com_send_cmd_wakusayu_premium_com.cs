@@ -1,0 +1,37 @@
+namespace SubLotteryMap {
+    /// <summary>
+    /// Returns a command string chosen by weight for the key param[97]. State is only read.
+    /// </summary>
+    public class h_com_send_cmd_wakusayu_premium_com : MasterClass {
+        private int[][] lotteryWeightMap;
+        private int[][] keys;
+        private string[] values;
+
+        public override string Lottery(int[] param) {
+            //処理時間を継続的に測定して、
+            //今回の減り方以上に推移したときは処理を止める
+            //（例として、このチェックを入れない場合、減算せず1回実行終了するまで10000秒かかっていた）
+            if (SubLotteryDataManager.NoExecute) {
+                return "";
+            }
+            //inputKeyは配列(複数存在する可能性もあるので参照を使用)
+            int[] inputKey = new int[1] { param[97] };
+            //インデックスが見つかればきちんとマッチしたものが返却される
+            int index = IndexOf(keys, inputKey);
+
+            if (index == -1) {
+                return "";
+            }
+
+            // resultIdx indexes values directly, so the weight row length must not exceed
+            // values.Length.
+            var weightMap = lotteryWeightMap[index];
+            int resultIdx = LotteryManager.GetLotteryResultIdx(weightMap);
+            var result = values[resultIdx];
+
+            // An empty result can mean either NoExecute or no match.
+            return result;
+        }
+    
+    }
+}

@@ -1,0 +1,110 @@
+namespace SubLotteryMap
+{
+	/// <summary>
+	/// withHIGH
+	/// </summary>
+	public class h_com_super_common_double_high : MasterClass
+	{
+		private int[][] lotteryWeightMap1;
+		private int[][] lotteryWeightMap2;
+		private int[][] keys1 = new int[][] {
+			new int[] { 656, 734, 685, 738, 178, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 734, 685, 738, 179, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 734, 1110, 738, 178, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 734, 1110, 738, 179, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 958, 685, 738, 178, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 958, 685, 738, 179, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 958, 1110, 738, 178, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 958, 1110, 738, 179, 180, 665, 779, 160, 258, 25, 35, 37 },
+		};
+
+		private int[][] keys2 = new int[][] {
+			new int[] { 656, 734, 685, 738, 178, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 734, 685, 738, 179, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 734, 1110, 738, 178, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 734, 1110, 738, 179, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 958, 685, 738, 178, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 958, 685, 738, 179, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 958, 1110, 738, 178, 180, 665, 779, 160, 258, 25, 35, 37 },
+			new int[] { 656, 958, 1110, 738, 179, 180, 665, 779, 160, 258, 25, 35, 37 },
+		};
+
+		/// <summary>
+		/// One column per weighted outcome. The drawn index is used directly, so the weights rows
+		/// and this row must keep the same order, e.g. index 6 writes 403.
+		/// </summary>
+		private int[][] values = new int[][] {
+			new int[] { 810, 811, 810, 811, 809, 809, 403, 803, 630, 630, 630, 88, 89 } 
+		};
+
+		/// <summary>
+		/// 抽選
+		/// </summary>
+		/// <param name="param">抽選に必要な各パラメータをインデックス指定した配列</param>
+		/// <returns>空の文字列</returns>
+		public override string Lottery(int[] param) {
+
+			// With the global switch set, param[398] is left untouched.
+			if ( SubLotteryDataManager.NoExecute ) {
+				return "";
+			}
+
+			int[] comp;
+			int[][] weightMap;
+			int[][] keys;
+			// param[31] selects table set 1 (296) or set 2 (297). Both cases build the same
+			// comparison, so only the keys and weights differ. Any other value returns before
+			// writing.
+			switch( param[31] ) {
+				case 296:
+				{
+					comp = new int[] {
+						param[31],
+						param[128],
+						param[20],
+						param[35]
+					};
+					weightMap = lotteryWeightMap1;
+					keys = keys1;
+					break;
+				}
+				case 297:
+				{
+					comp = new int[] {
+						param[31],
+						param[128],
+						param[20],
+						param[35]
+					};
+					weightMap = lotteryWeightMap2;
+					keys = keys2;
+					break;
+				}
+				default:
+				{
+					return "";
+				}
+			}
+			// キーがない場合には何もしない
+			int arrIdx = IndexOf(keys, comp);
+			if (arrIdx == -1) {
+				return "";
+			}
+
+			// 打点
+			//<$　0154_kind は固定打点　$>
+			if ( param[55] == 672	  ) {
+				return "";
+			}
+
+			// 重みマップから抽選
+			int[] weights = weightMap[arrIdx];
+			int idx = LotteryManager.GetLotteryResultIdx(weights);
+
+			// パラメータ上書き
+			//<$　0154_kind は固定打点　$>
+			param[398] = values[0][idx];
+			return "";
+		}
+	}
+}

@@ -1,0 +1,123 @@
+namespace SubLotteryMap
+{
+	/// <summary>
+	/// 日本_マキエゾーン_トーナメント1前に止まるでXOOO、トーナメント3前までにフェードアウト_前
+	/// </summary>
+	public class h_jap_chame_makiezone_end_at_toga1beforei_gase_ooox_toga3before_jitan : MasterClass
+	{
+		private int[][] lotteryWeightMap1;
+		private int[][] lotteryWeightMap2;
+		private int[][] keys1 = new int[][] {
+			new int[] { 1071, 984, 738, 23, 581, 292, 361, 362, 813, 181, 1076 },
+			new int[] { 1071, 984, 738, 23, 581, 292, 361, 362, 813, 181, 1077 },
+			new int[] { 1071, 984, 738, 23, 581, 292, 361, 362, 813, 182, 1076 },
+			new int[] { 1071, 984, 738, 23, 581, 292, 361, 362, 813, 182, 1077 },
+			new int[] { 1071, 983, 738, 22, 581, 291, 361, 362, 813, 181, 1076 },
+			new int[] { 1071, 983, 738, 22, 581, 291, 361, 362, 813, 181, 1077 },
+			new int[] { 1071, 983, 738, 22, 581, 291, 361, 362, 813, 182, 1076 },
+			new int[] { 1071, 983, 738, 22, 581, 291, 361, 362, 813, 182, 1077 },
+		};
+
+		private int[][] keys2 = new int[][] {
+			new int[] { 1071, 984, 738, 23, 581, 292, 361, 362, 813, 181, 1076 },
+			new int[] { 1071, 984, 738, 23, 581, 292, 361, 362, 813, 181, 1077 },
+			new int[] { 1071, 984, 738, 23, 581, 292, 361, 362, 813, 182, 1076 },
+			new int[] { 1071, 984, 738, 23, 581, 292, 361, 362, 813, 182, 1077 },
+			new int[] { 1071, 983, 738, 22, 581, 291, 361, 362, 813, 181, 1076 },
+			new int[] { 1071, 983, 738, 22, 581, 291, 361, 362, 813, 181, 1077 },
+			new int[] { 1071, 983, 738, 22, 581, 291, 361, 362, 813, 182, 1076 },
+			new int[] { 1071, 983, 738, 22, 581, 291, 361, 362, 813, 182, 1077 },
+		};
+
+		/// <summary>
+		/// Every column is 809, 809, 167, so the outcome is the same whatever index is drawn.
+		/// </summary>
+		private int[][] values = new int[][] {
+			new int[] { 809, 809, 809, 809, 809, 809, 809, 809 } 
+			,new int[] { 809, 809, 809, 809, 809, 809, 809, 809 } 
+			,new int[] { 167, 167, 167, 167, 167, 167, 167, 167 } 
+		};
+
+		/// <summary>
+		/// 抽選
+		/// </summary>
+		/// <param name="param">抽選に必要な各パラメータをインデックス指定した配列</param>
+		/// <returns>空の文字列</returns>
+		public override string Lottery(int[] param) {
+
+			// With the global switch set, none of the three outputs change.
+			if ( SubLotteryDataManager.NoExecute ) {
+				return "";
+			}
+
+			int[] comp;
+			int[][] weightMap;
+			int[][] keys;
+			// param[618] selects set 1 (1745) or set 2 (1746). Both cases build the same ten-value
+			// comparison, and any other value returns without writing.
+			switch( param[618] ) {
+				case 1745:
+				{
+					// param[407] is captured here before values[2] overwrites it, so the key
+					// matches on the value from before this rule.
+					comp = new int[] {
+						param[618],
+						param[573],
+						param[4],
+						param[407],
+						param[41],
+						param[2],
+						param[1],
+						param[625],
+						param[551],
+						param[1362]
+					};
+					weightMap = lotteryWeightMap1;
+					keys = keys1;
+					break;
+				}
+				case 1746:
+				{
+					comp = new int[] {
+						param[618],
+						param[573],
+						param[4],
+						param[407],
+						param[41],
+						param[2],
+						param[1],
+						param[625],
+						param[551],
+						param[1362]
+					};
+					weightMap = lotteryWeightMap2;
+					keys = keys2;
+					break;
+				}
+				default:
+				{
+					return "";
+				}
+			}
+			// キーがない場合には何もしない
+			int arrIdx = IndexOf(keys, comp);
+			if (arrIdx == -1) {
+				return "";
+			}
+
+			// 重みマップから抽選
+			int[] weights = weightMap[arrIdx];
+			// Any index within eight columns is valid here, because all columns hold identical
+			// values.
+			int idx = LotteryManager.GetLotteryResultIdx(weights);
+
+			// パラメータ上書き
+			//<$　0154_now_in　$>
+			param[630] = values[0][idx];
+			param[631] = values[1][idx];
+			//<$　0147_lamp　$>
+			param[407] = values[2][idx];
+			return "";
+		}
+	}
+}

@@ -1,0 +1,121 @@
+namespace SubLotteryMap
+{
+	/// <summary>
+	/// 日本_マキエゾーン_トーナメント1前に止まるでXOOO、トーナメント2前準備_前
+	/// </summary>
+	public class h_jap_chame_makiezone_end_at_toga1beforei_gase_xoox_toga2before_jitan : MasterClass
+	{
+		private int[][] lotteryWeightMap1;
+		private int[][] lotteryWeightMap2;
+		private int[][] keys1 = new int[][] {
+			new int[] { 1070, 983, 738, 22, 581, 291, 181, 1076 },
+			new int[] { 1070, 983, 738, 22, 581, 291, 181, 1077 },
+			new int[] { 1070, 983, 738, 22, 581, 291, 182, 1076 },
+			new int[] { 1070, 983, 738, 22, 581, 291, 182, 1077 },
+			new int[] { 1070, 984, 738, 23, 581, 292, 181, 1076 },
+			new int[] { 1070, 984, 738, 23, 581, 292, 181, 1077 },
+			new int[] { 1070, 984, 738, 23, 581, 292, 182, 1076 },
+			new int[] { 1070, 984, 738, 23, 581, 292, 182, 1077 },
+		};
+
+		private int[][] keys2 = new int[][] {
+			new int[] { 1070, 983, 738, 22, 581, 291, 181, 1076 },
+			new int[] { 1070, 983, 738, 22, 581, 291, 181, 1077 },
+			new int[] { 1070, 983, 738, 22, 581, 291, 182, 1076 },
+			new int[] { 1070, 983, 738, 22, 581, 291, 182, 1077 },
+			new int[] { 1070, 984, 738, 23, 581, 292, 181, 1076 },
+			new int[] { 1070, 984, 738, 23, 581, 292, 181, 1077 },
+			new int[] { 1070, 984, 738, 23, 581, 292, 182, 1076 },
+			new int[] { 1070, 984, 738, 23, 581, 292, 182, 1077 },
+		};
+
+		/// <summary>
+		/// Every column is 809, 809, 166, so any drawn index writes those three values.
+		/// </summary>
+		private int[][] values = new int[][] {
+			new int[] { 809, 809, 809, 809, 809, 809, 809, 809 } 
+			,new int[] { 809, 809, 809, 809, 809, 809, 809, 809 } 
+			,new int[] { 166, 166, 166, 166, 166, 166, 166, 166 } 
+		};
+
+		/// <summary>
+		/// 抽選
+		/// </summary>
+		/// <param name="param">抽選に必要な各パラメータをインデックス指定した配列</param>
+		/// <returns>空の文字列</returns>
+		public override string Lottery(int[] param) {
+
+			// With the global switch set, none of the three outputs change.
+			if ( SubLotteryDataManager.NoExecute ) {
+				return "";
+			}
+
+			int[] comp;
+			int[][] weightMap;
+			int[][] keys;
+			// param[610] selects set 1 (1745) or set 2 (1746). The comparison is identical in both
+			// cases, and other values write nothing.
+			switch( param[610] ) {
+				case 1745:
+				{
+					// param[407] is captured here before values[2] overwrites it, so the key
+					// matches on the value from before this rule.
+					comp = new int[] {
+						param[610],
+						param[573],
+						param[4],
+						param[407],
+						param[41],
+						param[2],
+						param[1],
+						param[625],
+						param[551],
+						param[1362]
+					};
+					weightMap = lotteryWeightMap1;
+					keys = keys1;
+					break;
+				}
+				case 1746:
+				{
+					comp = new int[] {
+						param[610],
+						param[573],
+						param[4],
+						param[407],
+						param[41],
+						param[2],
+						param[1],
+						param[625],
+						param[551],
+						param[1362]
+					};
+					weightMap = lotteryWeightMap2;
+					keys = keys2;
+					break;
+				}
+				default:
+				{
+					return "";
+				}
+			}
+			// キーがない場合には何もしない
+			int arrIdx = IndexOf(keys, comp);
+			if (arrIdx == -1) {
+				return "";
+			}
+
+			// 重みマップから抽選
+			int[] weights = weightMap[arrIdx];
+			int idx = LotteryManager.GetLotteryResultIdx(weights);
+
+			// パラメータ上書き
+			//<$　0154_now_in　$>
+			param[630] = values[0][idx];
+			param[631] = values[1][idx];
+			//<$　0147_lamp　$>
+			param[407] = values[2][idx];
+			return "";
+		}
+	}
+}

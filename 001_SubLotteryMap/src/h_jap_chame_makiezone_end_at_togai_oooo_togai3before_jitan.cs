@@ -1,0 +1,52 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Same flow as the other togai3before rules, selected by param[618].
+    /// </summary>
+    public class h_jap_chame_makiezone_end_at_togai_oooo_togai3before_jitan : MasterClass
+    {
+        int[][] lotteryWeightMap1;
+        int[][] lotteryWeightMap2;
+        int[][] keys1;
+        int[][] keys2;
+        int[][] values;
+
+        public override string Lottery(int[] param)
+        {
+            if (SubLotteryDataManager.NoExecute) { return ""; } /*notexec_begin*/
+            var key = new int[]
+            {
+                /*自由指定した状態をKeyにする*/
+                param[618],param[573],param[4],param[407],param[41],param[2],param[1],param[625],param[551],param[1362]
+            };
+            int[][] lotteryMap;
+            int[][] keys;
+            switch (param[618])
+            {
+                case 1745:
+                    lotteryMap = lotteryWeightMap1;
+                    keys = keys1;
+                    break;
+                case 1746:
+                    lotteryMap = lotteryWeightMap2;
+                    keys = keys2;
+                    break;
+                    
+            default:
+                    return "";
+            }
+            // The lookup is done in the set chosen by param[618], so a row in keys2 cannot match
+            // when it is 1745.
+            var key_index = IndexOf(keys, key);
+            if (key_index == -1)return "";
+            var containerArray = lotteryMap[key_index];
+            var idx = LotteryManager.GetLotteryResultIdx(containerArray);
+            // The values rows must have an entry for every index the weight row can yield.
+            param[630] = values[0][idx];
+            param[631] = values[1][idx];
+            param[407] = values[2][idx];
+            return "";
+
+        }
+    }
+}

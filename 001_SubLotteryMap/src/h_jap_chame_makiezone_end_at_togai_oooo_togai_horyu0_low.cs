@@ -1,0 +1,53 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Weighted end-of-zone draw keyed on eleven state values, with param[586] choosing the table
+    /// set.
+    /// </summary>
+    public class h_jap_chame_makiezone_end_at_togai_oooo_togai_horyu0_low : MasterClass
+    {
+        int[][] lotteryWeightMap1;
+        int[][] lotteryWeightMap2;
+        int[][] keys1;
+        int[][] keys2;
+        int[][] values;
+
+        public override string Lottery(int[] param)
+        {
+            if (SubLotteryDataManager.NoExecute) { return ""; } /*notexec_begin*/
+            var key = new int[]
+            {
+                /*自由指定した状態をKeyにする*/
+                param[586],param[102],param[573],param[4],param[407],param[41],param[2],param[1],param[625],param[551],param[1362]
+            };
+            int[][] lotteryMap;
+            int[][] keys;
+            switch (param[586])
+            {
+                case 1745:
+                    lotteryMap = lotteryWeightMap1;
+                    keys = keys1;
+                    break;
+                case 1746:
+                    lotteryMap = lotteryWeightMap2;
+                    keys = keys2;
+                    break;
+                    
+            default:
+                    return "";
+            }
+            var key_index = IndexOf(keys, key);
+            // An unmatched state makes no draw and writes nothing.
+            if (key_index == -1)return "";
+            var containerArray = lotteryMap[key_index];
+            var idx = LotteryManager.GetLotteryResultIdx(containerArray);
+            // values[0], values[1] and values[2] are parallel, so the same idx gives the outcome
+            // for param[630], param[631] and param[407].
+            param[630] = values[0][idx];
+            param[631] = values[1][idx];
+            param[407] = values[2][idx];
+            return "";
+
+        }
+    }
+}

@@ -1,0 +1,64 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// 【設定低】通常域演出：紫１回目
+    /// </summary>
+    public class h_jap_sakuranbu_deme_normal_purple_tenpai1before_jitan : MasterClass
+	{
+		
+		/// <summary>
+		/// In this short-time table, only row 1 can produce the 0 code, with weight 117 out of
+		/// 10000. Otherwise 3076 is chosen.
+		/// </summary>
+		private int[][] lotteryWeightMap = new int[][] {
+			new int[] { 0, 0, 0, 0, 10000, },
+			new int[] { 0, 0, 0, 117, 9883, },
+			new int[] { 0, 0, 0, 0, 10000, },
+		};
+		
+		/// <summary>
+		/// This uses the same keys as the other first-round tables, so their rows pair by index.
+		/// </summary>
+		private int[][] keys = new int[][] {
+			new int[] { 2696, 5, 2, 2, 2, },
+			new int[] { 2695, 10, 2, 2, 2, },
+			new int[] { 7169, 99, 2, 2, 2, },
+		};
+		
+		private int[][] values = new int[][] {
+			new int[] { 3128, 3117, 3111, 0, 3076, },
+		};
+		
+		/// <summary>
+		/// Writes to param[757]. Nothing is written if the flag is set or no row matches.
+		/// </summary>
+		public override string Lottery(int[] param)
+		{
+            if (SubLotteryDataManager.NoExecute)
+            {
+                return "";
+            }
+			
+			// This order must match the key columns.
+			int[] key = new int[]{
+                param[668],
+                param[751],
+                param[661],
+                param[2],
+                param[22],
+			};
+			
+			int keyIdx = IndexOf(keys, key);
+			if (keyIdx == -1) {
+				return "";
+			}
+
+			int[] weight = lotteryWeightMap[keyIdx];
+			int resultIdx = LotteryManager.GetLotteryResultIdx( weight );
+			
+			param[757] = values[0][resultIdx];
+			
+			return "";
+		}
+	}
+}

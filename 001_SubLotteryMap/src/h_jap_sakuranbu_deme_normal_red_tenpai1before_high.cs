@@ -1,0 +1,103 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// 【設定高】通常域演出：赤図柄１回目
+    /// </summary>
+    public class h_jap_sakuranbu_deme_normal_red_tenpai1before_high : MasterClass
+	{
+		
+		/// <summary>
+		/// These weights serve param[634] == 1537. They have six columns to match values. Row 1
+		/// gives 528 out of 10000 to 3112.
+		/// </summary>
+		private int[][] lotteryWeightMap1 = new int[][] {
+			new int[] { 0, 0, 0, 0, 1000, 9000, },
+			new int[] { 0, 0, 0, 528, 0, 9472, },
+			new int[] { 0, 0, 0, 0, 10000, 0, },
+		};
+		/// <summary>
+		/// These weights serve param[634] == 1538. They differ only in row 0, which gives 20% to
+		/// the 0 code instead of 10%.
+		/// </summary>
+		private int[][] lotteryWeightMap2 = new int[][] {
+			new int[] { 0, 0, 0, 0, 2000, 8000, },
+			new int[] { 0, 0, 0, 528, 0, 9472, },
+			new int[] { 0, 0, 0, 0, 10000, 0, },
+		};
+		
+		/// <summary>
+		/// The first field repeats the switch value, and the second holds param[668]. Fields 3 to 5
+		/// must all be 2.
+		/// </summary>
+		private int[][] keys1 = new int[][] {
+			new int[] { 1537, 2712, 5, 2, 2, 2, },
+			new int[] { 1537, 2711, 10, 2, 2, 2, },
+			new int[] { 1537, 7184, 99, 2, 2, 2, },
+		};
+		/// <summary>
+		/// This has the same shape as keys1, with 1538 leading each row.
+		/// </summary>
+		private int[][] keys2 = new int[][] {
+			new int[] { 1538, 2712, 5, 2, 2, 2, },
+			new int[] { 1538, 2711, 10, 2, 2, 2, },
+			new int[] { 1538, 7184, 99, 2, 2, 2, },
+		};
+		
+		private int[][] values = new int[][] {
+			new int[] { 3130, 3118, 3112, 0, 3111, 3075, },
+		};
+		
+		/// <summary>
+		/// The table is chosen by param[634], and the code is written to param[757]. An unknown
+		/// selector leaves param untouched.
+		/// </summary>
+		public override string Lottery(int[] param)
+		{
+            if (SubLotteryDataManager.NoExecute)
+            {
+                return "";
+            }
+			
+			// param[634] comes first, and the keys tables follow that order.
+			int[] key = new int[]{
+                param[634],
+                param[668],
+                param[751],
+                param[661],
+                param[2],
+                param[22],
+			};
+			
+			int[][] tmpWeightMap;
+            int[][] tmpKeyMap;
+			
+			// Only 1537 and 1538 have tables.
+			switch(param[634]){
+				case 1537:
+					tmpWeightMap = lotteryWeightMap1;
+					tmpKeyMap = keys1;
+					break;
+					
+				case 1538:
+					tmpWeightMap = lotteryWeightMap2;
+					tmpKeyMap = keys2;
+					break;
+					
+				default:
+					return "";
+            }
+			
+			int keyIdx = IndexOf(tmpKeyMap, key);
+			if (keyIdx == -1) {
+				return "";
+			}
+
+			int[] weight = tmpWeightMap[keyIdx];
+			int resultIdx = LotteryManager.GetLotteryResultIdx( weight );
+			
+			param[757] = values[0][resultIdx];
+			
+			return "";
+		}
+	}
+}

@@ -1,0 +1,100 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// 【設定高】通常域演出：赤図柄３回目
+    /// </summary>
+    public class h_jap_sakuranbu_deme_normal_red_tenpai3before_high : MasterClass
+	{
+		
+		/// <summary>
+		/// These weights serve 1537. Row 0 gives 10% to the 0 code, and row 1 gives 15% to 3114.
+		/// </summary>
+		private int[][] lotteryWeightMap1 = new int[][] {
+			new int[] { 0, 0, 0, 0, 1000, 9000, },
+			new int[] { 0, 0, 0, 1500, 0, 8500, },
+			new int[] { 0, 0, 0, 0, 10000, 0, },
+		};
+		/// <summary>
+		/// These weights serve 1538. They differ only in row 0, which gives 30% to the 0 code.
+		/// </summary>
+		private int[][] lotteryWeightMap2 = new int[][] {
+			new int[] { 0, 0, 0, 0, 3000, 7000, },
+			new int[] { 0, 0, 0, 1500, 0, 8500, },
+			new int[] { 0, 0, 0, 0, 10000, 0, },
+		};
+		
+		/// <summary>
+		/// Third-round keys use param[668] 2710 and 2709, with param[751] 20 and 25.
+		/// </summary>
+		private int[][] keys1 = new int[][] {
+			new int[] { 1537, 2710, 20, 2, 2, 2, },
+			new int[] { 1537, 2709, 25, 2, 2, 2, },
+			new int[] { 1537, 7184, 99, 2, 2, 2, },
+		};
+		/// <summary>
+		/// This has the same shape as keys1, with 1538 leading each row.
+		/// </summary>
+		private int[][] keys2 = new int[][] {
+			new int[] { 1538, 2710, 20, 2, 2, 2, },
+			new int[] { 1538, 2709, 25, 2, 2, 2, },
+			new int[] { 1538, 7184, 99, 2, 2, 2, },
+		};
+		
+		private int[][] values = new int[][] {
+			new int[] { 3130, 3118, 3114, 0, 3111, 3075, },
+		};
+		
+		/// <summary>
+		/// The table is chosen by param[634], and the code is written to param[759]. An unknown
+		/// selector leaves param untouched.
+		/// </summary>
+		public override string Lottery(int[] param)
+		{
+            if (SubLotteryDataManager.NoExecute)
+            {
+                return "";
+            }
+			
+			// param[634] comes first, and the keys tables follow that order.
+			int[] key = new int[]{
+                param[634],
+                param[668],
+                param[751],
+                param[661],
+                param[2],
+                param[22],
+			};
+			
+			int[][] tmpWeightMap;
+            int[][] tmpKeyMap;
+			
+			// Only 1537 and 1538 have tables.
+			switch(param[634]){
+				case 1537:
+					tmpWeightMap = lotteryWeightMap1;
+					tmpKeyMap = keys1;
+					break;
+					
+				case 1538:
+					tmpWeightMap = lotteryWeightMap2;
+					tmpKeyMap = keys2;
+					break;
+					
+				default:
+					return "";
+            }
+			
+			int keyIdx = IndexOf(tmpKeyMap, key);
+			if (keyIdx == -1) {
+				return "";
+			}
+
+			int[] weight = tmpWeightMap[keyIdx];
+			int resultIdx = LotteryManager.GetLotteryResultIdx( weight );
+			
+			param[759] = values[0][resultIdx];
+			
+			return "";
+		}
+	}
+}

@@ -1,0 +1,22 @@
+namespace SubLotteryMap
+{
+	public class h_jap_sakuranbu_deme_supersakuranbu_tenpai2before_without_premium_high : MasterClass {
+		private int[][] lotteryWeightMap;
+		private int[][] keys;
+		private int[][] values;
+
+		public override string Lottery(int[] param) {
+			if (SubLotteryDataManager.NoExecute) { return ""; }
+			// Five-value key without param[752]. The result still lands in param[754], like the
+			// with_premium tenpai2before tables.
+			var key = new int[] { param[668],param[751],param[661],param[2],param[22] };
+			var index = IndexOf(this.keys, key);
+			if (index == -1) { return ""; }
+			var lotteryWeightList = this.lotteryWeightMap[index];
+			var i = LotteryManager.GetLotteryResultIdx(lotteryWeightList);
+			param[754] = values[0][i];
+			return "";
+		}
+
+	}
+}

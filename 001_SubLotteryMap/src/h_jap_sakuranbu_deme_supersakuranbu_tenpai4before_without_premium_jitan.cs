@@ -1,0 +1,22 @@
+namespace SubLotteryMap
+{
+	public class h_jap_sakuranbu_deme_supersakuranbu_tenpai4before_without_premium_jitan : MasterClass {
+		private int[][] lotteryWeightMap;
+		private int[][] keys;
+		private int[][] values;
+
+		public override string Lottery(int[] param) {
+			if (SubLotteryDataManager.NoExecute) { return ""; }
+			// Result goes to param[756]. The key reads param[751], so the colour draw has to have
+			// happened already.
+			var key = new int[] { param[668],param[751],param[661],param[2],param[22] };
+			var index = IndexOf(this.keys, key);
+			if (index == -1) { return ""; }
+			var lotteryWeightList = this.lotteryWeightMap[index];
+			var i = LotteryManager.GetLotteryResultIdx(lotteryWeightList);
+			param[756] = values[0][i];
+			return "";
+		}
+
+	}
+}

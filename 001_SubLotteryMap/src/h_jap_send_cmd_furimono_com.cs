@@ -1,0 +1,36 @@
+namespace SubLotteryMap
+{
+	public class h_jap_send_cmd_furimono_com : MasterClass
+	{
+		// 抽選ウェイトのマップ(ウェイトの配列)
+		private int[][] lotteryWeightMap;
+		// 抽選ウェイトのマップのキー配列(ビットマスクの入力値配列)
+		private int[][] keys;
+		// 抽選ウェイトのマップのキーが持つ値配列(抽選処理がビットマスクで返した値と照合するために使う)
+		private string[] values;
+
+		/// <summary>抽選を実行して指定された値を返却する</summary>
+		public override string Lottery(int[] param)
+		{
+			if(SubLotteryDataManager.NoExecute) return "";
+			
+			// Keyed only on param[747]. Any value without a key row returns an empty string.
+			int[] args = new int[] { param[747] };
+			
+			int bitMaskIndex = IndexOf(keys, args);
+			
+			if(bitMaskIndex == -1) return "";
+			
+			int[] lotteryWeight = lotteryWeightMap[bitMaskIndex];
+			
+			int idx = LotteryManager.GetLotteryResultIdx(lotteryWeight);
+			
+			// The values array must be as long as each weight row so that every drawable idx has a
+			// string.
+			string returnValue = values[idx];
+				
+			return returnValue;
+		}
+
+	} // end of class
+} // end of namespace

@@ -1,0 +1,39 @@
+namespace SubLotteryMap
+{
+	public class h_jap_send_cmd_haikei_change_giji_com : MasterClass
+	{
+		// 抽選ウェイトのマップ(ウェイトの配列)
+		private int[][] lotteryWeightMap;
+		// 抽選ウェイトのマップのキー配列(ビットマスクの入力値配列)
+		private int[][] keys;
+		// 抽選ウェイトのマップのキーが持つ値配列(抽選処理がビットマスクで返した値と照合するために使う)
+		private string[] values;
+
+		/// <summary>抽選を実行して指定された値を返却する</summary>
+		public override string Lottery(int[] param)
+		{
+			if(SubLotteryDataManager.NoExecute) return "";
+			
+			int[] args = new int[] { param[31], param[790] };
+			
+			int bitMaskIndex = IndexOf(keys, args);
+			
+			if(bitMaskIndex == -1) return "";
+			
+			
+			
+			// Same gate as the non-giji table: only param[672] values 1833 or 1834 reach the draw.
+			if(!(param[672] == 1833 || param[672] == 1834)) return "";	
+			
+			int[] lotteryWeight = lotteryWeightMap[bitMaskIndex];
+			
+			int idx = LotteryManager.GetLotteryResultIdx(lotteryWeight);
+			
+			// This returns the drawn string and leaves param unchanged.
+			string returnValue = values[idx];
+				
+			return returnValue;
+		}
+
+	} // end of class
+} // end of namespace

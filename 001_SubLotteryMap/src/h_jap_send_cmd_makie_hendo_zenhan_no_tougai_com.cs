@@ -1,0 +1,37 @@
+namespace SubLotteryMap
+{
+	public class h_jap_send_cmd_makie_hendo_zenhan_no_tougai_com : MasterClass
+	{
+		// 抽選ウェイトのマップ(ウェイトの配列)
+		private int[][] lotteryWeightMap;
+		// 抽選ウェイトのマップのキー配列(ビットマスクの入力値配列)
+		private int[][] keys;
+		// 抽選ウェイトのマップのキーが持つ値配列(抽選処理がビットマスクで返した値と照合するために使う)
+		private string[] values;
+
+		/// <summary>抽選を実行して指定された値を返却する</summary>
+		public override string Lottery(int[] param)
+		{
+			if(SubLotteryDataManager.NoExecute) return "";
+			
+			int[] args = new int[] { param[658], param[665], param[700] };
+			
+			int bitMaskIndex = IndexOf(keys, args);
+			
+			if(bitMaskIndex == -1) return "";
+			
+			// param[4] equal to 6 returns empty even when the key matched.
+			if(!(param[4] != 6)) return "";	
+			
+			int[] lotteryWeight = lotteryWeightMap[bitMaskIndex];
+			
+			int idx = LotteryManager.GetLotteryResultIdx(lotteryWeight);
+			
+			// This is reached only when the key matched and param[4] is not 6.
+			string returnValue = values[idx];
+				
+			return returnValue;
+		}
+
+	} // end of class
+} // end of namespace

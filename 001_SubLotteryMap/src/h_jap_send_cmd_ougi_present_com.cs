@@ -1,0 +1,80 @@
+using System;
+
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// h_jap_send_cmd_ougi_present_com
+    /// </summary>
+    public class h_jap_send_cmd_ougi_present_com : MasterClass
+    {
+        // This map does not check jun param.
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private Int32[][] lotteryWeightMap = 
+
+        {
+
+            new Int32[] {30000},
+
+        };
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private Int32[][] keys =
+        {
+
+            new Int32[] {698},
+
+        };
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private string[] values =
+        {
+
+            "_ougi_report",
+
+        };
+
+        /// <summary>
+        /// Reads only param[698], so param needs more than 698 entries. Returns "" when disabled or
+        /// when param[698] is not 698.
+        /// </summary>
+        public override string Lottery(Int32[] param)
+        {
+             
+            if (SubLotteryDataManager.NoExecute) { return ""; }
+
+            // key
+            Int32[] key = new Int32[] {
+
+                param[698],
+
+            };
+
+            // This uses the same key and value as h_jap_send_cmd_ougi_start_com, so both maps fire
+            // on the same input.
+            Int32 keyIdx = IndexOf(keys, key);
+            if (keyIdx == -1) { return ""; }
+
+            // Create weight map
+            Int32[] weight = lotteryWeightMap[keyIdx];
+            // Do lottery
+            Int32 resultIdx = LotteryManager.GetLotteryResultIdx(weight);
+
+            // Retrieve the result
+            String result = values[resultIdx];
+            return result;
+
+        }
+
+    }
+
+}

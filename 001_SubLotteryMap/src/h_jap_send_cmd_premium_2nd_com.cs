@@ -1,0 +1,79 @@
+using System;
+
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// h_jap_send_cmd_premium_2nd_com
+    /// </summary>
+    public class h_jap_send_cmd_premium_2nd_com : MasterClass
+    {
+        // This map does not check jun param.
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private Int32[][] lotteryWeightMap = 
+
+        {
+
+            new Int32[] {30000},
+
+        };
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private Int32[][] keys =
+        {
+
+            new Int32[] {641},
+
+        };
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private string[] values =
+        {
+
+            "_competitive",
+
+        };
+
+        /// <summary>
+        /// Reads only param[641], so param needs more than 641 entries. Returns "" when disabled or
+        /// when param[641] is not 641.
+        /// </summary>
+        public override string Lottery(Int32[] param)
+        {
+             
+            if (SubLotteryDataManager.NoExecute) { return ""; }
+
+            // key
+            Int32[] key = new Int32[] {
+
+                param[641],
+
+            };
+
+            // Only param[641] == 641 matches row 0. Any other value ends the method with "".
+            Int32 keyIdx = IndexOf(keys, key);
+            if (keyIdx == -1) { return ""; }
+
+            // Create weight map
+            Int32[] weight = lotteryWeightMap[keyIdx];
+            // Do lottery
+            Int32 resultIdx = LotteryManager.GetLotteryResultIdx(weight);
+
+            // Retrieve the result
+            String result = values[resultIdx];
+            return result;
+
+        }
+
+    }
+
+}

@@ -1,0 +1,79 @@
+using System;
+
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// h_jap_send_cmd_round_zgrcenter_com
+    /// </summary>
+    public class h_jap_send_cmd_round_zgrcenter_com : MasterClass
+    {
+        // This map does not check jun param.
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private Int32[][] lotteryWeightMap = 
+
+        {
+
+            new Int32[] {30000},
+
+        };
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private Int32[][] keys =
+        {
+
+            new Int32[] {1328},
+
+        };
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private string[] values =
+        {
+
+            "_competitive",
+
+        };
+
+        /// <summary>
+        /// Reads only param[1328], so param needs more than 1328 entries. Returns "" when disabled
+        /// or when param[1328] is not 1328.
+        /// </summary>
+        public override string Lottery(Int32[] param)
+        {
+
+            if (SubLotteryDataManager.NoExecute) { return ""; }
+
+            // key
+            Int32[] key = new Int32[] {
+
+                param[1328],
+
+            };
+
+            // Only param[1328] == 1328 matches row 0.
+            Int32 keyIdx = IndexOf(keys, key);
+            if (keyIdx == -1) { return ""; }
+            
+            // Create weight map
+            Int32[] weight = lotteryWeightMap[keyIdx];
+            // Do lottery
+            Int32 resultIdx = LotteryManager.GetLotteryResultIdx(weight);
+            
+            // Retrieve the result
+            String result = values[resultIdx];
+            return result;
+
+        }
+
+    }
+
+}

@@ -1,0 +1,78 @@
+using System;
+
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// h_jap_send_cmd_sakura_aori_com
+    /// </summary>
+    public class h_jap_send_cmd_sakura_aori_com : MasterClass
+    {
+        // This map does not check jun param.
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private Int32[][] lotteryWeightMap = 
+
+        {
+
+            new Int32[] {30000},
+
+        };
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private Int32[][] keys =
+        {
+
+            new Int32[] {749},
+        };
+
+
+        /// <summary>
+        /// This variable must not use general data type arrays.
+        /// </summary>
+        private string[] values =
+        {
+
+            "_timer90",
+
+        };
+
+        /// <summary>
+        /// Reads only param[749], so param needs more than 749 entries. Returns "" when disabled or
+        /// unmatched.
+        /// </summary>
+        public override string Lottery(Int32[] param)
+        {
+
+            if (SubLotteryDataManager.NoExecute) { return ""; }
+
+            // key
+            Int32[] key = new Int32[] {
+
+                param[749],
+
+            };
+
+            // Only param[749] == 749 matches row 0. Any other value ends the method with "".
+            Int32 keyIdx = IndexOf(keys, key);
+            if (keyIdx == -1) { return ""; }
+
+            // Create weight map
+            Int32[] weight = lotteryWeightMap[keyIdx];
+            // Do lottery
+            Int32 resultIdx = LotteryManager.GetLotteryResultIdx(weight);
+
+            // Retrieve the result
+            String result = values[resultIdx];
+            return result;
+
+        }
+
+    }
+
+}

@@ -1,0 +1,58 @@
+using System;
+namespace SubLotteryMap
+{
+	public class h_jap_ykk_haikei_character_timing_reach_with_premium_samreach_low : MasterClass
+	{
+		private int[][] lotteryWeightMap1;
+		private int[][] lotteryWeightMap2;
+		private int[][] keys1;
+		private int[][] keys2;
+		private int[][] values;
+		public override string Lottery(int[] param)
+		{
+			if (SubLotteryDataManager.NoExecute) {
+				return "";
+			}
+			int[] array = new int[]
+			{
+				param[100],
+				param[643],
+				param[666],
+				param[641],
+				param[2],
+				param[83]
+			};
+			int[][] array3;
+			int[][] keys;
+			// Only modes 1002 and 1005 have tables; any other mode returns before the lookup.
+			switch (param[100]) {
+			case 1002:
+				array3 = this.lotteryWeightMap1;
+				keys = this.keys1;
+				break;
+			case 1005:
+				array3 = this.lotteryWeightMap2;
+				keys = this.keys2;
+				break;
+			default:
+				return "";
+			}
+			int num = base.IndexOf(keys, array);
+			if (num == -1) {
+				return "";
+			}
+			if (param[49] == 300) {
+				return "";
+			}
+			int[] lotteryWeight = array3[num];
+			int lotteryResultIdx = LotteryManager.GetLotteryResultIdx(lotteryWeight);
+			// Each values row is indexed by the drawn slot, so it must be at least as long as the
+			// weight row.
+			param[717] = this.values[0][lotteryResultIdx];
+			param[719] = this.values[1][lotteryResultIdx];
+			param[721] = this.values[2][lotteryResultIdx];
+			param[723] = this.values[3][lotteryResultIdx];
+			return "";
+		}
+	}
+}

@@ -1,0 +1,54 @@
+using System;
+namespace SubLotteryMap
+{
+	public class h_jap_ykk_haikei_character_timing_tujo_low : MasterClass
+	{
+		private int[][] lotteryWeightMap1;
+		private int[][] lotteryWeightMap2;
+		private int[][] keys1;
+		private int[][] keys2;
+		private int[][] values;
+		public override string Lottery(int[] param)
+		{
+			if (SubLotteryDataManager.NoExecute) {
+				return "";
+			}
+			int[] array = new int[]
+			{
+				param[100],
+				param[49],
+				param[2],
+				param[666],
+				param[630]
+			};
+			int[][] array3;
+			int[][] keys;
+			switch (param[100]) {
+			case 1002:
+				array3 = this.lotteryWeightMap1;
+				keys = this.keys1;
+				break;
+			case 1005:
+				array3 = this.lotteryWeightMap2;
+				keys = this.keys2;
+				break;
+			default:
+				return "";
+			}
+			// -1 means no row matched, and param is left unchanged.
+			int num = base.IndexOf(keys, array);
+			if (num == -1) {
+				return "";
+			}
+			int[] lotteryWeight = array3[num];
+			int lotteryResultIdx = LotteryManager.GetLotteryResultIdx(lotteryWeight);
+			// Each values row is indexed by the drawn slot, so rows 0 to 3 must be at least as
+			// long as the weight row.
+			param[717] = this.values[0][lotteryResultIdx];
+			param[719] = this.values[1][lotteryResultIdx];
+			param[721] = this.values[2][lotteryResultIdx];
+			param[723] = this.values[3][lotteryResultIdx];
+			return "";
+		}
+	}
+}

@@ -1,0 +1,54 @@
+namespace SubLotteryMap
+{
+    public class h_jap_ykk_hukugou_group_f_settings_makie_namisuberi_low : MasterClass
+    {
+        private int[][] lotteryWeightMap = new int[][] {
+new int[]{17,17,16},
+new int[]{17,17,16},
+new int[]{16,16,17},
+new int[]{16,16,17},
+new int[]{16,16,17},
+new int[]{16,16,17},
+new int[]{17,17,16},
+new int[]{17,17,16},
+new int[]{18,18,18},
+new int[]{19,19,19}
+};
+        private int[][] keys = new int[][] {
+new int[]{660,654},
+new int[]{661,654},
+new int[]{662,654},
+new int[]{663,654},
+new int[]{749,654},
+new int[]{655,654},
+new int[]{656,654},
+new int[]{657,654},
+new int[]{658,654},
+new int[]{659,654}
+};
+        private int[][] values = new int[][] {
+new int[]{649},
+new int[]{650},
+new int[]{651},
+new int[]{652},
+new int[]{653}
+};
+		public override string Lottery(int[] param)
+		{
+			if (SubLotteryDataManager.NoExecute) return "";
+			var paramStr = new int[]{
+			    param[662],
+                param[654]
+            };
+			int mode = IndexOf(keys, paramStr);
+			if(mode == -1) return "";
+			if(true && param[665] != 1816
+				&& param[665] != 1817
+			) return "";
+			int[] lottery = lotteryWeightMap[mode];
+			int idx = LotteryManager.GetLotteryResultIdx(lottery);
+			param[649] = this.values[0][idx];
+			return "";
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace SubLotteryMap
+{
+    public class h_jap_ykk_hukugou_jitan : MasterClass
+    {
+        private int[][] lotteryWeightMap;
+        private int[][] keys;
+        private int[][] values;
+        public override string Lottery(int[] param)
+        {
+            if (SubLotteryDataManager.NoExecute) return "";
+            var key = new[] { param[549], param[2], param[640], param[20], param[49] };
+
+            var keyIndex = IndexOf(keys, key);
+            if (keyIndex == -1) return "";
+
+            var weightMap = lotteryWeightMap[keyIndex];
+
+            var lotteryResultIndex = LotteryManager.GetLotteryResultIdx(weightMap);
+
+            // param[660] written here is one of the key parts the group_g_tujo tables read.
+            param[660] = values[0][lotteryResultIndex];
+            return "";
+        }
+    }
+}

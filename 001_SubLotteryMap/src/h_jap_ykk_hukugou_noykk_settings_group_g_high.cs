@@ -1,0 +1,27 @@
+namespace SubLotteryMap
+{
+    public class h_jap_ykk_hukugou_noykk_settings_group_g_high : MasterClass
+    {
+        private int[][] lotteryWeightMap;
+        private int[][] keys;
+        private int[][] values;
+        public override string Lottery(int[] param)
+        {
+            if (SubLotteryDataManager.NoExecute) return "";
+
+            // Reads param[650], which the settings2 and settings3 tables write, and writes
+            // param[667].
+            var key = new[] { param[650], param[655] };
+
+            var keyIndex = IndexOf(keys, key);
+            if (keyIndex == -1) return "";
+
+            var weightMap = lotteryWeightMap[keyIndex];
+            var lotteryResultIndex = LotteryManager.GetLotteryResultIdx(weightMap);
+
+            param[667] = values[0][lotteryResultIndex];
+
+            return "";
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace SubLotteryMap
+{
+    public class h_jap_ykk_hukugou_noykk_settings_group_g_jitan : MasterClass
+    {
+        private int[][] lotteryWeightMap;
+        private int[][] keys;
+        private int[][] values;
+        public override string Lottery(int[] param)
+        {
+            if (SubLotteryDataManager.NoExecute) return "";
+
+            var key = new[] { param[650], param[655] };
+
+            var keyIndex = IndexOf(keys, key);
+            if (keyIndex == -1) return "";
+
+            var weightMap = lotteryWeightMap[keyIndex];
+            var lotteryResultIndex = LotteryManager.GetLotteryResultIdx(weightMap);
+
+            // No state gate: every found key leads to a draw that overwrites param[667].
+            param[667] = values[0][lotteryResultIndex];
+
+            return "";
+        }
+    }
+}

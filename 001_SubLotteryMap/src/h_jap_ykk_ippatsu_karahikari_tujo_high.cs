@@ -1,0 +1,28 @@
+namespace SubLotteryMap
+{
+    public class h_jap_ykk_ippatsu_karahikari_tujo_high : MasterClass
+    {
+        private int[][] lotteryWeightMap;
+        private int[][] keys;
+        private int[][] values;
+        public override string Lottery(int[] param)
+        {
+            if (SubLotteryDataManager.NoExecute) return "";
+
+            // Same key as the toku tables minus param[100], with a single table pair, so there is
+            // no branch on it.
+            var key = new[] { param[20], param[642], param[2], param[784] };
+
+            var keyIndex = IndexOf(keys, key);
+            if (keyIndex == -1) return "";
+
+            var weightMap = lotteryWeightMap[keyIndex];
+            var lotteryResultIndex = LotteryManager.GetLotteryResultIdx(weightMap);
+
+            param[786] = values[0][lotteryResultIndex];
+            param[787] = values[1][lotteryResultIndex];
+
+            return "";
+        }
+    }
+}

@@ -1,0 +1,47 @@
+namespace SubLotteryMap{
+	/// <summary>
+	/// Draws param[692]; param[634] picks one of two table sets before the key is looked up.
+	/// </summary>
+	public class h_jap_ykk_ougi_scenario_with_hendo_action_ykklv1_2_4_high : MasterClass{
+		int[][] lotteryWeightMap1;
+		int[][] lotteryWeightMap2;
+		int[][] keys1;
+		int[][] keys2;
+		int[][] values;
+		public override string Lottery(int[] param){
+			if(SubLotteryDataManager.NoExecute){
+				return "";
+			}
+			// param[634] is in the key as well as selecting the set, so each set's keys repeat its
+			// own selector value.
+			int[] key ={param[634],param[2],param[83]};
+			int[][] lwm,keys;
+			switch(param[634]){
+				case 1537:
+					lwm = lotteryWeightMap1;
+					keys = keys1;
+					break;
+				case 1538:
+					lwm = lotteryWeightMap2;
+					keys = keys2;
+					break;
+				// Any param[634] other than 1537 or 1538 leaves state unchanged.
+				default:
+					return "";
+			}
+			var keyIdx = IndexOf(keys,key);
+			if(keyIdx == -1){
+				return "";
+			}
+			// Skips only when none of the six 662/663/664 codes matches; one match is enough to go
+			// on. 3240 in param[1350] or 300 in param[49] always skips.
+			if((param[662] != 1807 && param[662] != 1808 && param[663] != 1810 && param[664] != 1812 && param[664] != 1813 && param[664] != 1814) || param[1350] == 3240 || param[49] == 300){
+				return "";
+			}
+			var weights = lwm[keyIdx];
+			var resultIdx = LotteryManager.GetLotteryResultIdx(weights);
+			param[692] = values[0][resultIdx];
+			return "";
+		}
+	}
+}

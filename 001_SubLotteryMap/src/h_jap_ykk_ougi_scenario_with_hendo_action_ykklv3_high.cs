@@ -1,0 +1,44 @@
+namespace SubLotteryMap{
+	/// <summary>
+	/// Like the lv1_2_4 rule, but param[1350] is a key field instead of a veto.
+	/// </summary>
+	public class h_jap_ykk_ougi_scenario_with_hendo_action_ykklv3_high : MasterClass{
+		int[][] lotteryWeightMap1;
+		int[][] lotteryWeightMap2;
+		int[][] keys1;
+		int[][] keys2;
+		int[][] values;
+		public override string Lottery(int[] param){
+			if(SubLotteryDataManager.NoExecute){
+				return "";
+			}
+			// Because param[1350] is keyed here, 3240 is not excluded by the condition below.
+			int[] key ={param[634],param[2],param[1350],param[83]};
+			int[][] lwm,keys;
+			switch(param[634]){
+				case 1537:
+					lwm = lotteryWeightMap1;
+					keys = keys1;
+					break;
+				case 1538:
+					lwm = lotteryWeightMap2;
+					keys = keys2;
+					break;
+				default:
+					return "";
+			}
+			var keyIdx = IndexOf(keys,key);
+			if(keyIdx == -1){
+				return "";
+			}
+			// Skips when no 662/663/664 code matches, or when param[49] is 300.
+			if((param[662] != 1807 && param[662] != 1808 && param[663] != 1810 && param[664] != 1812 && param[664] != 1813 && param[664] != 1814) || param[49] == 300){
+				return "";
+			}
+			var weights = lwm[keyIdx];
+			var resultIdx = LotteryManager.GetLotteryResultIdx(weights);
+			param[692] = values[0][resultIdx];
+			return "";
+		}
+	}
+}

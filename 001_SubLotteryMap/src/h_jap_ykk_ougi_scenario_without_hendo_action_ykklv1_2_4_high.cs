@@ -1,0 +1,44 @@
+namespace SubLotteryMap{
+	/// <summary>
+	/// Here 662, 663 and 664 are part of the key, so the tables, not a code list, decide which
+	/// combinations draw.
+	/// </summary>
+	public class h_jap_ykk_ougi_scenario_without_hendo_action_ykklv1_2_4_high : MasterClass{
+		int[][] lotteryWeightMap1;
+		int[][] lotteryWeightMap2;
+		int[][] keys1;
+		int[][] keys2;
+		int[][] values;
+		public override string Lottery(int[] param){
+			if(SubLotteryDataManager.NoExecute){
+				return "";
+			}
+			int[] key ={param[634],param[662],param[663],param[664],param[2],param[83]};
+			int[][] lwm,keys;
+			switch(param[634]){
+				case 1537:
+					lwm = lotteryWeightMap1;
+					keys = keys1;
+					break;
+				case 1538:
+					lwm = lotteryWeightMap2;
+					keys = keys2;
+					break;
+				default:
+					return "";
+			}
+			var keyIdx = IndexOf(keys,key);
+			if(keyIdx == -1){
+				return "";
+			}
+			// Vetoes even when a key row matched.
+			if(param[1350] == 3240 || param[49] == 300){
+				return "";
+			}
+			var weights = lwm[keyIdx];
+			var resultIdx = LotteryManager.GetLotteryResultIdx(weights);
+			param[692] = values[0][resultIdx];
+			return "";
+		}
+	}
+}

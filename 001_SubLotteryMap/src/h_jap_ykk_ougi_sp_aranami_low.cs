@@ -1,0 +1,28 @@
+namespace SubLotteryMap{
+	/// <summary>
+	/// Same logic as the high variant over its own tables.
+	/// </summary>
+	public class h_jap_ykk_ougi_sp_aranami_low : MasterClass{
+		int[][] lotteryWeightMap;
+		int[][] keys;
+		int[][] values;
+		public override string Lottery(int[] param){
+			if(SubLotteryDataManager.NoExecute){
+				return "";
+			}
+			int[] key ={param[696],param[20],param[632]};
+			var keyIdx = IndexOf(keys,key);
+			if(keyIdx == -1){
+				return "";
+			}
+			// Only these three param[636] codes draw.
+			if(param[636] != 1756 && param[636] != 1541 && param[636] != 1542){
+				return "";
+			}
+			var weights = lotteryWeightMap[keyIdx];
+			var resultIdx = LotteryManager.GetLotteryResultIdx(weights);
+			param[696] = values[0][resultIdx];
+			return "";
+		}
+	}
+}

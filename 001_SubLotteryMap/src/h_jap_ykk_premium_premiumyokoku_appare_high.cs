@@ -1,0 +1,43 @@
+namespace SubLotteryMap
+{
+	/// <summary>
+	/// Keyed on param[107] alone. When a row matches, it fills eight slots with no extra gate.
+	/// </summary>
+	public class h_jap_ykk_premium_premiumyokoku_appare_high : MasterClass
+    {
+        private int[][] lotteryWeightMap;
+        private int[][] keys;
+        private int[][] values;
+
+		public override string Lottery( int[] param )
+		{
+			
+			if (SubLotteryDataManager.NoExecute)
+			{
+				return "";
+			}
+
+			// Each keys row holds one value, matched against param[107].
+			int[] newKeys = new int[] {param[107]};
+			int idx = IndexOf(keys, newKeys);
+			if (idx == -1) {
+				return "";
+			}
+
+			int[] LotteryWeight = lotteryWeightMap[idx];
+			int nIdx = LotteryManager.GetLotteryResultIdx(LotteryWeight);
+			// All eight slots are written unconditionally, so a 0 in values does clear the slot.
+			// The last slot is param[660], not param[651]. values needs eight rows.
+			param[644] = values[0][nIdx];
+			param[645] = values[1][nIdx];
+			param[646] = values[2][nIdx];
+			param[647] = values[3][nIdx];
+			param[648] = values[4][nIdx];
+			param[649] = values[5][nIdx];
+			param[650] = values[6][nIdx];
+			param[660] = values[7][nIdx];
+			
+			return "";
+		}
+	}
+}

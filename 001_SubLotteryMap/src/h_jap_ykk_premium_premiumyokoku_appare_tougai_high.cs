@@ -1,0 +1,37 @@
+namespace SubLotteryMap
+{
+	/// <summary>
+	/// Redraws only param[641], using param[107] and param[4] as the key.
+	/// </summary>
+	public class h_jap_ykk_premium_premiumyokoku_appare_tougai_high : MasterClass
+    {
+        private int[][] lotteryWeightMap;
+        private int[][] keys;
+        private int[][] values;
+
+		public override string Lottery( int[] param )
+		{
+			
+			if (SubLotteryDataManager.NoExecute)
+			{
+				return "";
+			}
+
+
+			// Each keys row is a (param[107], param[4]) pair, in that order.
+			int[] newKeys = new int[] {param[107], param[4]};
+			int idx = IndexOf(keys, newKeys);
+			if (idx == -1) {
+				return "";
+			}
+
+			int[] LotteryWeight = lotteryWeightMap[idx];
+			int nIdx = LotteryManager.GetLotteryResultIdx(LotteryWeight);
+			// Only the first values row is used. The draw replaces param[641] even when the result
+			// is 0.
+			param[641] = values[0][nIdx];
+			
+			return "";
+		}
+	}
+}

@@ -1,0 +1,54 @@
+namespace SubLotteryMap {
+    public class h_jap_ykk_premium_premiumyokoku_selected_giji_sakurazone_togai_with_samreach_jitan : MasterClass {
+
+        int[][] lotteryWeightMap;
+        
+        int[][] keys;
+        
+        int[][] values;
+        
+        public override string Lottery(int[] param) {
+            //No execute flag
+            if(SubLotteryDataManager.NoExecute) {
+                return "";
+            }
+            //Search for key index
+            int[] key = new int[]{param[643], param[31], param[640], param[2], param[0], param[77]};
+            // Six key columns, param[643] first and param[77] last; rows in keys must match that
+            // order.
+            int keyIdx = IndexOf(this.keys, key);
+            if((keyIdx == -1)) {
+                return "";
+            }
+            //Valid key check
+            if((((param[656] != 1718) 
+                        && ((param[656] != 1798) 
+                        && ((param[656] != 1799) 
+                        && (param[656] != 1801)))) 
+                        || (param[641] == 1534))) {
+                // Passes only with param[656] at 1718, 1798, 1799 or 1801 and param[641] other
+                // than 1534.
+                return "";
+            }
+            //Create new weight array
+            int[] weight = this.lotteryWeightMap[keyIdx];
+            //New format lottery
+            int idx = LotteryManager.GetLotteryResultIdx(weight);
+            // A 0 in values[1..3] keeps param[640], param[642] or param[643] as they were.
+            param[641] = this.values[0][idx];   //商品変動
+            //Value Check
+            if ((this.values[1][idx] != 0)) {
+                param[640] = this.values[1][idx];
+            }
+            //Value Check
+            if ((this.values[2][idx] != 0)) {
+                param[642] = this.values[2][idx];
+            }
+            //Value Check
+            if ((this.values[3][idx] != 0)) {
+                param[643] = this.values[3][idx];
+            }
+            return "";
+        }
+    }
+}

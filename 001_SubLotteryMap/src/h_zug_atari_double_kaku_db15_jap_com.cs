@@ -1,0 +1,39 @@
+using Belnevio;
+
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// This is the param[61]/param[132] variant of db15_com and writes 150, 158, 166 and 360.
+    /// </summary>
+    public class h_zug_atari_double_kaku_db15_jap_com : MasterClass
+    {
+        private int[][] lotteryWeightMap;
+        private int[][] keys;
+        private int[][] values;
+
+        public override string Lottery(int[] param)
+        {
+            if (SubLotteryDataManager.NoExecute) return "";
+
+            int[] key = { param[61] };
+
+            int kidx = IndexOf(keys, key);
+
+            if (kidx == -1) return "";
+
+            // Every one of the four fixed values has to match exactly, otherwise the draw is
+            // skipped.
+            if (param[26] != 69 || param[132] != 1126 || param[20] != 286 || param[122] != 1067) return "";
+
+            int[] weightMap = lotteryWeightMap[kidx];
+            int idx = LotteryManager.GetLotteryResultIdx(weightMap);
+
+            // values needs four rows, each at least as long as the weight rows.
+            param[150] = values[0][idx];
+            param[158] = values[1][idx];
+            param[166] = values[2][idx];
+            param[360] = values[3][idx];
+            return "";
+        }
+    }
+}

@@ -1,0 +1,72 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Low-setting counterpart for param[26] equal to 64, with the same gate and writes.
+    /// </summary>
+    public class h_zug_hazure_double_db10_low : MasterClass
+    {
+        /// <summary>
+        /// 抽選ウェイトマップ
+        /// </summary>
+        private int[][] lotteryWeightMap;
+
+        /// <summary>
+        /// キー
+        /// </summary>
+        private int[][] keys;
+
+        /// <summary>
+        /// 値
+        /// </summary>
+        private int[][] values;
+
+
+        /// <summary>
+        /// Lotteryメソッド
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public override string Lottery(int[] param)
+        {
+            // 副抽選の検索処理が走っていない場合は抜ける
+            if (SubLotteryDataManager.NoExecute)
+            {
+                return "";
+            }
+
+            // 副抽選用リーチ結果を取得
+            int[] check = new[] { param[57] };
+            int keysIdx = IndexOf(keys, check);
+
+            if (keysIdx == -1)
+            {
+                return "";
+            }
+
+            // チェック条件
+            if (param[26] != 64 || param[128] != 1126 || param[20] != 284 || param[122] != 1067)
+            {
+                // A key match with any differing state value still draws nothing.
+                return "";
+            }
+
+            // 抽選ウェイトマップを取得
+            int[] map = lotteryWeightMap[keysIdx];
+            int lotteryResultIdx = LotteryManager.GetLotteryResultIdx(map);
+
+            // param[37] keeps its prior value when the drawn entry is 0. Slots 146, 154 and 162
+            // are set regardless.
+            if (values[0][lotteryResultIdx] != 0)
+            {
+                param[37] = values[0][lotteryResultIdx];
+            }
+            param[146] = values[1][lotteryResultIdx];
+            param[154] = values[2][lotteryResultIdx];
+            param[162] = values[3][lotteryResultIdx];
+
+            return "";
+        }
+
+        /*========================================================================================*/
+    }
+}

@@ -1,0 +1,70 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Rule for param[26] equal to 65 that fills param[37], 146, 154 and 162 from one weighted
+    /// draw.
+    /// </summary>
+    public class h_zug_hazure_double_db11_high : MasterClass
+    {
+        /// <summary>
+        /// 抽選ウェイトマップ
+        /// </summary>
+        private int[][] lotteryWeightMap;
+
+        /// <summary>
+        /// キー
+        /// </summary>
+        private int[][] keys;
+
+        /// <summary>
+        /// 値
+        /// </summary>
+        private int[][] values;
+
+
+        /// <summary>
+        /// Lotteryメソッド
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public override string Lottery(int[] param)
+        {
+            // 副抽選の検索処理が走っていない場合は抜ける
+            if (SubLotteryDataManager.NoExecute)
+            {
+                return "";
+            }
+
+            // 副抽選用リーチ結果を取得
+            int[] check = new[] { param[57] };
+            int keysIdx = IndexOf(keys, check);
+
+            if (keysIdx == -1)
+            {
+                // Unknown reach result, so no draw and no writes.
+                return "";
+            }
+
+            // チェック条件
+            if (param[26] != 65 || param[128] != 1126 || param[20] != 284 || param[122] != 1067)
+            {
+                return "";
+            }
+
+            // 抽選ウェイトマップを取得
+            int[] map = lotteryWeightMap[keysIdx];
+            // lotteryWeightMap needs a row for every keys row.
+            int lotteryResultIdx = LotteryManager.GetLotteryResultIdx(map);
+
+            // Written even when 0, unlike the bank rules that guard param[37].
+            param[37] = values[0][lotteryResultIdx];
+            param[146] = values[1][lotteryResultIdx];
+            param[154] = values[2][lotteryResultIdx];
+            param[162] = values[3][lotteryResultIdx];
+
+            return "";
+        }
+
+        /*========================================================================================*/
+    }
+}

@@ -1,0 +1,72 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Rule for param[26] equal to 66. It returns an empty string on every path.
+    /// </summary>
+    public class h_zug_hazure_double_db12_high : MasterClass
+    {
+        /// <summary>
+        /// 抽選ウェイトマップ
+        /// </summary>
+        private int[][] lotteryWeightMap;
+
+        /// <summary>
+        /// キー
+        /// </summary>
+        private int[][] keys;
+
+        /// <summary>
+        /// 値
+        /// </summary>
+        private int[][] values;
+
+
+        /// <summary>
+        /// Lotteryメソッド
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public override string Lottery(int[] param)
+        {
+            // 副抽選の検索処理が走っていない場合は抜ける
+            if (SubLotteryDataManager.NoExecute)
+            {
+                return "";
+            }
+
+            // 副抽選用リーチ結果を取得
+            int[] check = new[] { param[57] };
+            int keysIdx = IndexOf(keys, check);
+
+            if (keysIdx == -1)
+            {
+                // A missing key is not an error; the rule just skips.
+                return "";
+            }
+
+            // チェック条件
+            if (param[26] != 66 || param[128] != 1126 || param[20] != 284 || param[122] != 1067)
+            {
+                return "";
+            }
+
+            // 抽選ウェイトマップを取得
+            int[] map = lotteryWeightMap[keysIdx];
+            int lotteryResultIdx = LotteryManager.GetLotteryResultIdx(map);
+
+            if (values[0][lotteryResultIdx] != 0)
+            {
+                // Skipped for a drawn 0, which keeps the current param[37].
+                param[37] = values[0][lotteryResultIdx];
+            }
+            // These three are written on every draw, 0 included.
+            param[146] = values[1][lotteryResultIdx];
+            param[154] = values[2][lotteryResultIdx];
+            param[162] = values[3][lotteryResultIdx];
+
+            return "";
+        }
+
+        /*========================================================================================*/
+    }
+}

@@ -1,0 +1,60 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Draws param[132] for the param[61] slot set. double_db15_jap gates on param[132] being 1126.
+    /// </summary>
+    public class h_zug_hazure_reachline_db15_jap_high : MasterClass
+    {
+        /// <summary>
+        /// 抽選ウェイトマップ
+        /// </summary>
+        private int[][] lotteryWeightMap;
+
+        /// <summary>
+        /// キー
+        /// </summary>
+        private int[][] keys;
+
+        /// <summary>
+        /// 値
+        /// </summary>
+        private int[][] values;
+
+
+        /// <summary>
+        /// Lotteryメソッド
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public override string Lottery(int[] param)
+        {
+            // 副抽選の検索処理が走っていない場合は抜ける
+            if (SubLotteryDataManager.NoExecute)
+            {
+                return "";
+            }
+
+            // 副抽選用リーチ結果を取得
+            int[] check = new[] { param[26], param[20], param[122], param[61] };
+            // All four values, param[26] included, must match one keys row.
+            int keysIdx = IndexOf(keys, check);
+
+            if (keysIdx == -1)
+            {
+                // No match leaves param[132] as it was.
+                return "";
+            }
+
+            // 抽選ウェイトマップを取得
+            int[] map = lotteryWeightMap[keysIdx];
+            int lotteryResultIdx = LotteryManager.GetLotteryResultIdx(map);
+
+            // Replaces param[132], even with 0.
+            param[132] = values[0][lotteryResultIdx];
+
+            return "";
+        }
+
+        /*========================================================================================*/
+    }
+}

@@ -1,0 +1,58 @@
+namespace SubLotteryMap
+{
+	/// <summary>
+	/// Writes param[150], param[158] and param[166] only when NoExecute is off, the param[61] group
+	/// is in keys and all four settings match.
+	/// </summary>
+	public class h_zug_hazure_single_kaku_db15_jap_low : MasterClass
+	{
+
+    private int[][] lotteryWeightMap = new int[][]{
+    new int[]{0, 65000, 35000, 0},
+    };// ルーレットに入っているスロットの数
+    private int[][] keys = new int[][]{
+    new int[]{0}
+    };// 単発ループ格納用
+    private int[][] values = new int[][]{
+    new int[]{0},
+    new int[]{7},
+    new int[]{151},
+    new int[]{0}
+    };
+
+    public override string Lottery(int[] param)
+    {
+        if (SubLotteryDataManager.NoExecute)
+        {
+            return "";
+        }
+        //ここでグループを取得する
+        int[] group = new int[] { param[61] };
+        int groupIdx = IndexOf(this.keys, group);
+        if (groupIdx == -1)
+        {
+            return "";
+        }
+
+        if (param[26] != 69 ||
+            param[132] != 1125 ||
+              param[20] != 284 ||
+               param[122] != 1067)
+        {
+            return "";
+        }
+
+        // keys and lotteryWeightMap are parallel: the group found at keys[i] draws with weight row
+        // i.
+        var weight = lotteryWeightMap[groupIdx];
+        var lotteryIdx = LotteryManager.GetLotteryResultIdx(weight);
+
+        param[150] = this.values[0][lotteryIdx];
+        param[158] = this.values[1][lotteryIdx];
+        param[166] = this.values[2][lotteryIdx];
+
+
+        return ""; // 当選判定にかかわらず処理系が返す文字列。
+    }
+}
+}

@@ -1,0 +1,34 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Variant that matches only when param[374] is 3 and has one weight row of {500}.
+    /// </summary>
+    public class h_zug_temp_yokobue_reach_chame_wakugai_double_com : MasterClass
+    {
+        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500 } };
+        /// <summary>
+        /// Only the first key has a weight row, so this key row pairs with weight row 0.
+        /// </summary>
+        private int[][] keys = new int[][] { new int[]{ 3, 130, 194 },new int[]{ 3, 130, 201 } };
+        /// <summary>
+        /// The four rows map in order onto 376, 224, 226 and 228.
+        /// </summary>
+        private int[][] values = new int[][] { new int[]{ 1000, 1200, 1000, 800, 1200, 1000 },new int[]{ 1000, 1000, 1000, 1000, 1000, 1000 },new int[]{ 305, 305, 158, 305, 305, 305 },new int[]{ 128, 128, 128, 128, 96, 96 } };
+        public override string Lottery(int[] param)
+        {
+            // When the switch is set, the call returns before reading or writing param.
+            if (SubLotteryDataManager.NoExecute) return "";
+            var key = new int[] { param[374], param[146], param[162] };
+            var idx = IndexOf(keys, key);
+            if (idx == -1) return "";
+            var weightMap = lotteryWeightMap[idx];
+            // A one-entry weight row always yields column 0.
+            var valueIdx = LotteryManager.GetLotteryResultIdx( weightMap );
+            param[376] = values[0][valueIdx];
+            param[224] = values[1][valueIdx];
+            param[226] = values[2][valueIdx];
+            param[228] = values[3][valueIdx];
+            return "";
+        }
+    }
+}

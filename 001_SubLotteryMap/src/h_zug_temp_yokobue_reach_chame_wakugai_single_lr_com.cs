@@ -1,0 +1,35 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Left/right variant that matches when param[374] is 3. Its data is identical to the centre
+    /// one.
+    /// </summary>
+    public class h_zug_temp_yokobue_reach_chame_wakugai_single_lr_com : MasterClass
+    {
+        private int[][] lotteryWeightMap = new int[][] { };
+        /// <summary>
+        /// Keys are read as {param[374], param[146], param[162]}.
+        /// </summary>
+        private int[][] keys = new int[][] { new int[]{ 3, 130, 194 },new int[]{ 3, 130, 201 } };
+        /// <summary>
+        /// The four rows map in order onto 376, 224, 226 and 228. Each column is one result.
+        /// </summary>
+        private int[][] values = new int[][] { new int[]{ 1000, 1200, 1000, 800, 1200, 1000 },new int[]{ 1000, 1000, 1000, 1000, 1000, 1000 },new int[]{ 305, 305, 158, 305, 305, 305 },new int[]{ 128, 128, 128, 128, 96, 96 } };
+        public override string Lottery(int[] param)
+        {
+            // When the switch is set, the call returns before reading or writing param.
+            if (SubLotteryDataManager.NoExecute) return "";
+            var key = new int[] { param[374], param[146], param[162] };
+            var idx = IndexOf(keys, key);
+            if (idx == -1) return "";
+            var weightMap = lotteryWeightMap[idx];
+            var valueIdx = LotteryManager.GetLotteryResultIdx( weightMap );
+            // All four slots take the same drawn column.
+            param[376] = values[0][valueIdx];
+            param[224] = values[1][valueIdx];
+            param[226] = values[2][valueIdx];
+            param[228] = values[3][valueIdx];
+            return "";
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Writes param[76] when param[19] is 24 and param[40] is 36.
+    /// </summary>
+    public class s_com_hendo_group1_matome_jap_com : MasterClass
+    {
+        private int[][] lotteryWeightMap = new int[][] { };
+        /// <summary>
+        /// Keys are read as {param[19], param[40]}.
+        /// </summary>
+        private int[][] keys = new int[][] { new int[]{ 24, 36 } };
+        private int[][] values = new int[][] { new int[]{ 52 } };
+        public override string Lottery(int[] param)
+        {
+            // When the switch is set, the call returns before reading or writing param.
+            if (SubLotteryDataManager.NoExecute) return "";
+            var key = new int[] { param[19], param[40] };
+            var idx = IndexOf(keys, key);
+            if (idx == -1) return "";
+            var weightMap = lotteryWeightMap[idx];
+            var valueIdx = LotteryManager.GetLotteryResultIdx( weightMap );
+            // Row 0 has a single column, so 52 is the only value that can be written.
+            param[76] = values[0][valueIdx];
+            return "";
+        }
+    }
+}

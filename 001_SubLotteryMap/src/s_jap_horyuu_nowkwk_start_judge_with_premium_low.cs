@@ -1,0 +1,124 @@
+using SlotMap;
+using SlotMachine;
+using SlotMachine.Animation;
+using SlotMachine.Animation.Role;
+using SlotMachine.Common;
+using MiniJSON;
+using SubLotteryData.Common;
+using SubLotteryData.Definition;
+using SubLotteryData.LotteryData.Easy;
+using SubLotteryData.LotteryData.Core;
+
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Redraws the win flag in param[498] for bonus lottery values 1032 to 1039. Each value has its
+    /// own weight and key table pair.
+    /// </summary>
+    public class s_jap_horyuu_nowkwk_start_judge_with_premium_low : MasterClass
+    {
+        int[][] lotteryWeightMap1;
+        int[][] lotteryWeightMap2;
+        int[][] lotteryWeightMap3;
+        int[][] lotteryWeightMap4;
+        int[][] lotteryWeightMap5;
+        int[][] lotteryWeightMap6;
+        int[][] lotteryWeightMap7;
+        int[][] lotteryWeightMap8;
+        int[][] keys1;
+        int[][] keys2;
+        int[][] keys3;
+        int[][] keys4;
+        int[][] keys5;
+        int[][] keys6;
+        int[][] keys7;
+        int[][] keys8;
+        int[][] values;
+        public override string Lottery ( int[] param )
+        {
+            if ( SubLotteryDataManager.NoExecute )
+            {
+                return "";
+            }
+
+            int i;
+            int[] keyArray;
+            int[][] lotteryWeightMap;
+            int[][] keys;
+            
+            // ボーナス抽選 Key群
+            keyArray	= new int[]{
+				param[102], // ボーナス抽選
+				param[498], // 当選フラグ格納領域
+				param[1],
+				param[82],  // BET数
+			};
+			
+			// param[102] is also the first key column, so rows in each keysN can match only under
+			// their own case value.
+			switch ( param[102] ){ // ボーナス抽選
+				case 1032 /* Nowkwk_r1*/:
+					lotteryWeightMap = lotteryWeightMap1;
+					keys = keys1;
+				break;
+				case 1033 /* Nowkwk_r2*/:
+					lotteryWeightMap = lotteryWeightMap2;
+					keys = keys2;
+				break;
+				case 1034 /* Nowkwk_r3*/:
+					lotteryWeightMap = lotteryWeightMap3;
+					keys = keys3;
+				break;
+				case 1035 /* Nowkwk_r4*/:
+					lotteryWeightMap = lotteryWeightMap4;
+					keys = keys4;
+				break;
+				case 1036 /* Nowkwk_r5*/:
+					lotteryWeightMap = lotteryWeightMap5;
+					keys = keys5;
+				break;
+				case 1037 /* Nowkwk_r6*/:
+					lotteryWeightMap = lotteryWeightMap6;
+					keys = keys6;
+				break;
+				case 1038 /* Nowkwk_r7*/:
+					lotteryWeightMap = lotteryWeightMap7;
+					keys = keys7;
+				break;
+				case 1039 /* Nowkwk_r8*/:
+					lotteryWeightMap = lotteryWeightMap8;
+					keys = keys8;
+				break;
+				default:
+					return "";
+			}
+			
+  			// テーブル取得
+			i = IndexOf(keys, keyArray);
+
+			// インデックスが見つからなかった場合は何もしない
+            if ( i == -1 )
+            {
+                return "";
+            }
+
+            // ボーナスを選択していたらリプレイにしない
+            if(param[121] == 1067){ // ボーナス種
+                // This check runs after the lookup. For bonus kind 1067 nothing is drawn, and
+                // param[498] keeps its entry value even when a row matched.
+                return "";
+            }
+            
+            // 抽選に使用するテーブルの場所
+			int[] lotteryTable = lotteryWeightMap[i];
+            
+            int tmpIndex = LotteryManager.GetLotteryResultIdx(lotteryTable);
+			// param[498] was copied into the key before this write, so the lookup always uses the
+			// flag as it stood on entry. values[0] must cover every index the weights can give.
+			param[498] = values[0][tmpIndex]; // 当選フラグ格納領域
+            return "";
+        }
+
+    }
+
+}

@@ -1,0 +1,44 @@
+using SubLotteryMap;
+
+namespace SubLotteryMap
+{
+	/// <summary>
+	/// jap variant for param[25] 69. param[60] picks the row, param[131] is checked, and 149, 157,
+	/// 165 and 359 are written.
+	/// </summary>
+	public class s_zug_atari_single_kaku_db15_jap_com : MasterClass
+	{
+		private int[][] lotteryWeightMap;
+		private int[][] keys;
+		private int[][] values;
+
+		public override string Lottery(int[] param)
+		{
+			if (SubLotteryDataManager.NoExecute)
+				return "";
+
+			int[] key = new int[]
+			{
+				param[60]	
+			};
+
+			int index = IndexOf(keys, key);
+			if (index == -1)
+				return "";
+
+			// param[131] must already hold 1125 from the jap reachline draw. Otherwise nothing is
+			// written.
+			if (param[25] != 69 || param[131] != 1125 || param[19] != 286 || param[121] != 1067)
+				return "";
+
+			int[] lotteryWeight = lotteryWeightMap[index];
+			int result = LotteryManager.GetLotteryResultIdx(lotteryWeight);
+
+			param[149] = values[0][result];
+			param[157] = values[1][result];
+			param[165] = values[2][result];
+			param[359] = values[3][result];
+			return "";
+		}
+	}
+}

@@ -1,0 +1,170 @@
+using SubLotteryMap;
+
+namespace SubLotteryMap
+{
+	/// <summary>
+	/// Code is identical to the _high table for param[25] 50 to 68. Any difference in the draw
+	/// comes only from the table data.
+	/// </summary>
+	public class s_zug_atari_single_tujo_db02_14_low : MasterClass
+	{
+		private int[][] lotteryWeightMap1;
+		private int[][] lotteryWeightMap2;
+		private int[][] lotteryWeightMap3;
+		private int[][] lotteryWeightMap4;
+		private int[][] lotteryWeightMap5;
+		private int[][] lotteryWeightMap6;
+		private int[][] lotteryWeightMap7;
+		private int[][] lotteryWeightMap8;
+		private int[][] lotteryWeightMap9;
+		private int[][] lotteryWeightMap10;
+		private int[][] lotteryWeightMap11;
+		private int[][] lotteryWeightMap12;
+		private int[][] lotteryWeightMap13;
+		private int[][] lotteryWeightMap14;
+		private int[][] lotteryWeightMap15;
+		private int[][] lotteryWeightMap16;
+		private int[][] lotteryWeightMap17;
+		private int[][] lotteryWeightMap18;
+		private int[][] lotteryWeightMap19;
+		private int[][] keys1;
+		private int[][] keys2;
+		private int[][] keys3;
+		private int[][] keys4;
+		private int[][] keys5;
+		private int[][] keys6;
+		private int[][] keys7;
+		private int[][] keys8;
+		private int[][] keys9;
+		private int[][] keys10;
+		private int[][] keys11;
+		private int[][] keys12;
+		private int[][] keys13;
+		private int[][] keys14;
+		private int[][] keys15;
+		private int[][] keys16;
+		private int[][] keys17;
+		private int[][] keys18;
+		private int[][] keys19;
+		private int[][] values;
+
+		public override string Lottery(int[] param)
+		{
+			if (SubLotteryDataManager.NoExecute)
+				return "";
+
+			int[][] lotteryWeightMap;
+			int[][] keys;
+			
+			// Table n serves param[25] = 49 + n. So 50 uses table 1, 64 uses table 15 and 68 uses
+			// table 19. Values outside 50..68 write nothing.
+			switch (param[25])
+			{
+			case 50:
+				lotteryWeightMap = lotteryWeightMap1;
+				keys = keys1;
+				break;
+			case 51:
+				lotteryWeightMap = lotteryWeightMap2;
+				keys = keys2;
+				break;
+			case 52:
+				lotteryWeightMap = lotteryWeightMap3;
+				keys = keys3;
+				break;
+			case 53:
+				lotteryWeightMap = lotteryWeightMap4;
+				keys = keys4;
+				break;
+			case 54:
+				lotteryWeightMap = lotteryWeightMap5;
+				keys = keys5;
+				break;
+			case 55:
+				lotteryWeightMap = lotteryWeightMap6;
+				keys = keys6;
+				break;
+			case 56:
+				lotteryWeightMap = lotteryWeightMap7;
+				keys = keys7;
+				break;
+			case 57:
+				lotteryWeightMap = lotteryWeightMap8;
+				keys = keys8;
+				break;
+			case 58:
+				lotteryWeightMap = lotteryWeightMap9;
+				keys = keys9;
+				break;
+			case 59:
+				lotteryWeightMap = lotteryWeightMap10;
+				keys = keys10;
+				break;
+			case 60:
+				lotteryWeightMap = lotteryWeightMap11;
+				keys = keys11;
+				break;
+			case 61:
+				lotteryWeightMap = lotteryWeightMap12;
+				keys = keys12;
+				break;
+			case 62:
+				lotteryWeightMap = lotteryWeightMap13;
+				keys = keys13;
+				break;
+			case 63:
+				lotteryWeightMap = lotteryWeightMap14;
+				keys = keys14;
+				break;
+			case 64:
+				lotteryWeightMap = lotteryWeightMap15;
+				keys = keys15;
+				break;
+			case 65:
+				lotteryWeightMap = lotteryWeightMap16;
+				keys = keys16;
+				break;
+			case 66:
+				lotteryWeightMap = lotteryWeightMap17;
+				keys = keys17;
+				break;
+			case 67:
+				lotteryWeightMap = lotteryWeightMap18;
+				keys = keys18;
+				break;
+			case 68:
+				lotteryWeightMap = lotteryWeightMap19;
+				keys = keys19;
+				break;
+			default:
+				return "";
+			}
+
+			// The key order is param[25], param[127], param[19], param[121], param[56]. param[127]
+			// is filled by the reachline draw, so this draw must follow it to match.
+			int[] key = new int[]
+			{
+				param[25],
+				param[127],
+				param[19],
+				param[121],
+				param[56]	
+			};
+
+			int index = IndexOf(keys, key);
+			if (index == -1)
+				return "";
+
+			// Row i of lotteryWeightMapN holds the weights for row i of keysN.
+			int[] lotteryWeight = lotteryWeightMap[index];
+			int result = LotteryManager.GetLotteryResultIdx(lotteryWeight);
+
+			// The drawn index selects a single column of values, so the three slots always come
+			// from one entry. values rows must be as long as the weight rows.
+			param[145] = values[0][result];
+			param[153] = values[1][result];
+			param[161] = values[2][result];
+			return "";
+		}
+	}
+}

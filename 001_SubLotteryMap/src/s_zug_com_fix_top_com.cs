@@ -1,0 +1,30 @@
+namespace SubLotteryMap
+{
+    public class s_zug_com_fix_top_com : MasterClass
+    {
+		private int[][] lotteryWeightMap;
+		private int[][] keys;
+		private int[][] values;
+
+		public override string Lottery(int[] param)
+		{
+			if (SubLotteryDataManager.NoExecute)
+			{
+				return "";
+			}
+			// Keyed on the L kind, but only the exclusive L slot is written, so the L kind itself
+			// is left as it was.
+			int[] getKeyData = new int[1]{param[CONTROL_EFFECT_BEFORE_SYOUKAKU_TOUT_L_KIND]}; //デバッグ用//適用するのが 表示用停止図柄 の 左確定図柄
+			int idx = IndexOf(keys, getKeyData);
+			if(idx == -1)
+			{
+				return "";
+			}
+			int[] weightMaps = lotteryWeightMap[idx];
+			int result = LotteryManager.GetLotteryResultIdx(weightMaps);
+			param[CONTROL_EFFECT_BEFORE_SYOUKAKU_TOUT_EXCLUSIVE_L_KIND] = values[0][result];//変化前HL先読み情報
+
+			return "";
+		}
+    }
+}

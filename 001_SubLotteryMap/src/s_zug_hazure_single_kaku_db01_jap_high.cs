@@ -1,0 +1,54 @@
+namespace SubLotteryMap
+{
+	public class s_zug_hazure_single_kaku_db01_jap_high : MasterClass
+	{
+		int[][] lotteryWeightMap;
+		int[][] keys;
+		int[][] values;
+
+		public override string Lottery(int[] param)
+		{
+			// anal テストのときは実行しない
+			if (SubLotteryDataManager.NoExecute) return "";
+
+			int[] keyParams;
+			int keyParamsIndex;
+			int[] lotteryWeightParams;
+			int lotteryWeightIdx;
+
+			// Keyed on param[60] and gated on param[131], each 4 above the non-jap slots 56 and
+			// 127.
+			keyParams = new int[]
+			{
+				param[60], // wk_b_reel12_1st_result_jap
+			};
+			// キーによるインデックスを取得
+			keyParamsIndex = IndexOf(keys, keyParams);
+			if (keyParamsIndex == -1)
+			{
+				// 抽選用データが見つからなかった
+				return "";
+			}
+
+			// 移行対象の条件
+			if (
+				param[25] == 49 &&
+				param[131] == 1125 &&
+				param[19] == 284 &&
+				param[121] == 1067 &&
+			true)
+			{
+				// 抽選用データ設定
+				lotteryWeightParams = lotteryWeightMap[keyParamsIndex];
+				lotteryWeightIdx = LotteryManager.GetLotteryResultIdx(lotteryWeightParams);
+
+				// Three values rows: entries land in 149, 157 and 165; param[36] is left alone.
+				param[149] = values[0][lotteryWeightIdx];
+				param[157] = values[1][lotteryWeightIdx];
+				param[165] = values[2][lotteryWeightIdx];
+			}
+
+			return "";
+		}
+	}
+}

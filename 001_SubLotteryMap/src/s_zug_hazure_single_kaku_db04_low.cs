@@ -1,0 +1,54 @@
+namespace SubLotteryMap
+{
+	public class s_zug_hazure_single_kaku_db04_low : MasterClass
+	{
+		int[][] lotteryWeightMap;
+		int[][] keys;
+		int[][] values;
+
+		public override string Lottery(int[] param)
+		{
+			// anal テストのときは実行しない
+			if (SubLotteryDataManager.NoExecute) return "";
+
+			int[] keyParams;
+			int keyParamsIndex;
+			int[] lotteryWeightParams;
+			int lotteryWeightIdx;
+
+			keyParams = new int[]
+			{
+				param[56], // wk_b_reel12_1st_result
+			};
+			// キーによるインデックスを取得
+			keyParamsIndex = IndexOf(keys, keyParams);
+			// Without a key match the rule returns and param stays as it was.
+			if (keyParamsIndex == -1)
+			{
+				// 抽選用データが見つからなかった
+				return "";
+			}
+
+			// 移行対象の条件
+			if (
+				param[25] == 52 &&
+				param[127] == 1125 &&
+				param[19] == 284 &&
+				param[121] == 1067 &&
+			true)
+			{
+				// 抽選用データ設定
+				lotteryWeightParams = lotteryWeightMap[keyParamsIndex];
+				lotteryWeightIdx = LotteryManager.GetLotteryResultIdx(lotteryWeightParams);
+
+				// A zero entry leaves param[36] alone; 145, 153 and 161 take whatever is drawn.
+				if (values[0][lotteryWeightIdx] != 0) param[36] =  values[0][lotteryWeightIdx];
+				param[145] = values[1][lotteryWeightIdx];
+				param[153] = values[2][lotteryWeightIdx];
+				param[161] = values[3][lotteryWeightIdx];
+			}
+
+			return "";
+		}
+	}
+}

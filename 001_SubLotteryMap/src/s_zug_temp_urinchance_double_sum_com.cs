@@ -1,0 +1,125 @@
+using System.Collections.Generic;
+
+using SystemWeightType = System.Int32;
+using SystemWeightMapType = System.Collections.Generic.Dictionary<int , System.Int32>;
+
+/// <summary>
+/// debug:
+/// sum:0~767
+/// interval:-1~1821
+/// urinchance:0~1023
+/// 
+/// release:
+/// sum:0~767
+/// interval:-1~3792
+/// urinchance:0~2047
+/// load:
+/// 誘導：ありなし、ジャンプ先（フォルダ区分のみ表示、データにsetで使用、同じ値なら分類はまとめて問題はない。
+/// 内部弁別：32パターン                                                        			
+/// 有利区間、天井個数png、溜まり値、振り分け演出の種類                                                        			
+/// </summary>
+namespace SubLotteryMap {
+	/// <summary>
+	/// Draws the character slide amount, direction, sub-advantage state and effect type from the
+	/// ceiling count and current slide state.
+	/// </summary>
+	public class s_zug_temp_urinchance_double_sum_com : MasterClass {
+		// パラメータ作成ツールで生成したVirtualMapWeightsコードをここにぺーストする
+		
+		/////////////////////////////////////// GENERATED CODE START ///////////////////////////////////////
+		// index: 0
+		// interval:-1~1821
+		private int[][] lotteryWeightMap = new int[][]
+		{
+			new int[] { 1, 0, 0, 0, 0, 0, 8, 0, 0},
+			new int[] { 1, 1, 0, 0, 0, 1, 0, 0, 0},
+			new int[] { 1, 1, 17, 0, 1, 0, 0, 0, 0},
+			new int[] { 1, 1, 37, 0, 1, 1, 0, 0, 0},
+			new int[] { 2, 0, 0, 0, 0, 0, 0, 4, 0},
+			new int[] { 2, 1, 1, 0, 0, 0, 1, 0, 0},
+			new int[] { 2, 1, 17, 0, 0, 1, 0, 0, 0},
+			new int[] { 2, 1, 37, 0, 1, 0, 0, 0, 0},
+			new int[] { 3, 0, 0, 0, 0, 0, 0, 1, 0},
+		};
+
+		/// <summary>
+		/// Rows stay aligned with lotteryWeightMap by index.
+		/// </summary>
+		private int[][] keys = new int[][]
+		{
+			new int[] { 0, 0, 0, 0},
+			new int[] { 0, 0, 1, 0},
+			new int[] { 0, 0, 2, 0},
+			new int[] { 0, 0, 2, 1},
+			new int[] { 0, 1, 0, 0},
+			new int[] { 0, 1, 1, 0},
+			new int[] { 0, 1, 2, 0},
+			new int[] { 0, 1, 2, 1},
+			new int[] { 1, 0, 0, 0},
+		};
+
+		/// <summary>
+		/// Rows 0 to 3 are written to param; columns are the drawable outcomes.
+		/// </summary>
+		private int[][] values = new int[][]
+		{
+			new int[] { 0, 0, 0, 0},
+			new int[] { 1, 0, 768, 0},
+			new int[] { 2, 0, 768, 0},
+			new int[] { 0, 1, 768, 0},
+			new int[] { -1, 1, 0, 0},
+			new int[] { 0, 2, 0, 0},
+			new int[] { 0, 3, 0, 0},
+			new int[] { 1, 0, 0, 0},
+			new int[] { 1, 1, 0, 0},
+			new int[] { 1, 2, 0, 0},
+			new int[] { 1, 3, 0, 0},
+			new int[] { 2, 0, 0, 0},
+			new int[] { 2, 1, 0, 0},
+			new int[] { 2, 2, 0, 0},
+			new int[] { 2, 3, 0, 0},
+			new int[] { 3, 0, 0, 0},
+			new int[] { 3, 1, 0, 0},
+			new int[] { 3, 2, 0, 0},
+		};
+		//////////////////////////////////////// GENERATED CODE END ////////////////////////////////////////
+		
+		
+		public override string Lottery(int[] param) {
+			if (SubLotteryDataManager.NoExecute) {
+				return "";
+			}
+			
+			// 指定の場所から引くデータ 
+			int[] searchKey = new int[] { 
+				param[ 56], // 天井残り回数
+				param[121], // サブ有利区間 
+				param[145], // キャラslide量
+				param[153], // キャラslide方向
+				param[161], // サブ有利区間状態
+
+			}; 
+			// -1 returns before any write.
+			int mapIdx = IndexOf(keys, searchKey);
+				
+			if ( mapIdx == -1) {
+				return "";
+			}
+			
+			int[] weightMap = lotteryWeightMap[ mapIdx];
+			
+			// weightMapより抽選を行ないindexを取得する
+			int lotIndex = LotteryManager.GetLotteryResultIdx( weightMap);
+
+			// 重みのインデックスに従ってparamに結果を代入する
+			param[145] = values[ 0][ lotIndex]; // キャラslide量
+			// 145, 153 and 161 are both search inputs and outputs; searchKey holds the old values,
+			// so the next call is keyed on the new state.
+			param[153] = values[ 1][ lotIndex]; // キャラslide方向
+			param[161] = values[ 2][ lotIndex]; // サブ有利区間状態
+			param[127] = values[ 3][ lotIndex]; // 演出種類
+
+			return "";
+		}
+	}
+}
