@@ -1,7 +1,4 @@
 using System;
-using BehaviorTree;
-using LotterySubtable;
-using UnityEngine;
 
 namespace SubLotteryMap
 {

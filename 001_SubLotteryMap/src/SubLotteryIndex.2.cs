@@ -1,4 +1,4 @@
-using SubFunction;
+using static SubLotteryMap.SubFunction;
 namespace SubLotteryMap
 {
   public partial class SubLotteryIndex

@@ -1,5 +1,3 @@
-using SubLotteryProc;
-using LotteryManagerplus;
 
 
 namespace SubLotteryMap

@@ -1,4 +1,3 @@
-using Belnevio;
 
 namespace SubLotteryMap
 {

@@ -1,13 +1,3 @@
-using SlotMap;
-using SlotMachine;
-using SlotMachine.Animation;
-using SlotMachine.Animation.Role;
-using SlotMachine.Common;
-using MiniJSON;
-using SubLotteryData.Common;
-using SubLotteryData.Definition;
-using SubLotteryData.LotteryData.Easy;
-using SubLotteryData.LotteryData.Core;
 
 namespace SubLotteryMap
 {

@@ -1,0 +1,9 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Opens its group of rows in SubLotteryIndex; it keeps the base Lottery.
+    /// </summary>
+    public class h_com_lot_mode_change_ini_com : MasterClass
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Opens its group of rows in SubLotteryIndex; it keeps the base Lottery.
+    /// </summary>
+    public class h_zug_lot_7tenpai_info_ini_com : MasterClass
+    {
+    }
+}

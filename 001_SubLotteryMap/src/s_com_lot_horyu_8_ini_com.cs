@@ -1,0 +1,9 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Opens its group of rows in SubLotteryIndex; it keeps the base Lottery.
+    /// </summary>
+    public class s_com_lot_horyu_8_ini_com : MasterClass
+    {
+    }
+}

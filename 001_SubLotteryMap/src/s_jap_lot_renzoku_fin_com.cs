@@ -1,0 +1,9 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Closes its group of rows in SubLotteryIndex; it keeps the base Lottery.
+    /// </summary>
+    public class s_jap_lot_renzoku_fin_com : MasterClass
+    {
+    }
+}
