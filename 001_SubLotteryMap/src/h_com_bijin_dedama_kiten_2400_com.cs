@@ -1,0 +1,40 @@
+namespace SubLotteryMap
+{
+    /// <summary>
+    /// Milestone 2400 of the payout series. It writes param[1262]; the series uses one slot per
+    /// milestone from param[1251] (start) up.
+    /// </summary>
+    public class h_com_bijin_dedama_kiten_2400_com : MasterClass
+    {
+        int[][] lotteryWeightMap =
+        {
+        };
+        int[][] keys =
+        {
+        };
+        int[][] values =
+        {
+        };
+        public override string Lottery(int[] param)
+        {
+            if(SubLotteryDataManager.NoExecute)
+            {
+                return "";
+            }
+
+            int[] buff = new int[]{
+             0
+            };
+            
+            int idx = IndexOf(keys, buff);
+            if(idx == -1)
+            {
+                return "";
+            }
+            int[] weight = lotteryWeightMap[idx];
+            int res = LotteryManager.GetLotteryResultIdx(weight);
+            param[1262] = values[0][res];
+            return "";
+        }
+    }
+}
