@@ -604,13 +604,17 @@ namespace SubLotteryMap
             else
                 winN81 = true;
 
+            int zero = 0;
+            // The three warm-up threads share one data manager, so the list is changed under a lock.
+            lock (data.HoryuChange)
+            {
             data.HoryuChange.Add(winN81);
 
-            int zero = 0;
             for (int loop = 0; loop < data.HoryuChange.Count; loop++)
             {
                 if ((bool)data.HoryuChange[loop])
                     zero++;
+            }
             }
 
             if (8 < zero)

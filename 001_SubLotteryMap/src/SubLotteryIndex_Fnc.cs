@@ -14,13 +14,14 @@ namespace SubLotteryMap
             new int[] { 679, 163 },
             new int[] { 844, 132 },
             new int[] { 978, 84 },
-            new int[] { 1064, 202 },
+            new int[] { 1064, 199 },
             new int[] { 1277, 2 },
             new int[] { 1281, 2 },
             new int[] { 1289, 10 },
             new int[] { 1301, 25 },
             new int[] { 1329, 2 },
             new int[] { 1354, 8 },
+            new int[] { 1363, 3 },
             new int[] { 1366, 2 },
         };
 
@@ -32,8 +33,6 @@ namespace SubLotteryMap
         /// </summary>
         public h_com_ending_gold_gyogun_com h_com_ending_gold_gyogun_com_obj;
         public h_com_gyogun_uranai_com h_com_gyogun_uranai_com_obj;
-        public h_com_init_kyakumati_com h_com_init_kyakumati_com_obj;
-        public h_com_init_ram_opening_com h_com_init_ram_opening_com_obj;
         public h_jap_sakuranbu_junme_single_low h_jap_sakuranbu_junme_single_low_obj;
         public h_jap_sakuranbu_junme_single_jitan h_jap_sakuranbu_junme_single_jitan_obj;
         public h_jap_sakuranbu_junme_single_high h_jap_sakuranbu_junme_single_high_obj;
@@ -480,6 +479,12 @@ namespace SubLotteryMap
         public h_jap_sakurazone_rainbow_change_timing_high h_jap_sakurazone_rainbow_change_timing_high_obj;
         public h_jap_ykk_haikei_change_low h_jap_ykk_haikei_change_low_obj;
         public h_jap_ykk_haikei_change_kisetsu_mujun_low h_jap_ykk_haikei_change_kisetsu_mujun_low_obj;
+        public h_jap_ykk_haikei_character_timing_sakuranbu_change_low h_jap_ykk_haikei_character_timing_sakuranbu_change_low_obj;
+        public h_jap_ykk_haikei_character_timing_sakuranbu_change_jitan h_jap_ykk_haikei_character_timing_sakuranbu_change_jitan_obj;
+        public h_jap_ykk_haikei_character_timing_sakuranbu_change_high h_jap_ykk_haikei_character_timing_sakuranbu_change_high_obj;
+        public h_jap_ykk_hukugou_group_b_settings1_low h_jap_ykk_hukugou_group_b_settings1_low_obj;
+        public h_jap_ykk_hukugou_group_b_settings1_jitan h_jap_ykk_hukugou_group_b_settings1_jitan_obj;
+        public h_jap_ykk_hukugou_group_b_settings1_high h_jap_ykk_hukugou_group_b_settings1_high_obj;
 
         /// <summary>
         /// LotZugaraBarakeme (SubFunction.cs:1038), rows 843-975: rows 844-975.
@@ -646,12 +651,6 @@ namespace SubLotteryMap
         /// <summary>
         /// LotYokoku (SubFunction.cs:979), rows 977-1061: rows 978-1061.
         /// </summary>
-        public h_jap_ykk_haikei_character_timing_sakuranbu_change_low h_jap_ykk_haikei_character_timing_sakuranbu_change_low_obj;
-        public h_jap_ykk_haikei_character_timing_sakuranbu_change_jitan h_jap_ykk_haikei_character_timing_sakuranbu_change_jitan_obj;
-        public h_jap_ykk_haikei_character_timing_sakuranbu_change_high h_jap_ykk_haikei_character_timing_sakuranbu_change_high_obj;
-        public h_jap_ykk_hukugou_group_b_settings1_low h_jap_ykk_hukugou_group_b_settings1_low_obj;
-        public h_jap_ykk_hukugou_group_b_settings1_jitan h_jap_ykk_hukugou_group_b_settings1_jitan_obj;
-        public h_jap_ykk_hukugou_group_b_settings1_high h_jap_ykk_hukugou_group_b_settings1_high_obj;
         public h_jap_ykk_hukugou_group_c_settings1_low h_jap_ykk_hukugou_group_c_settings1_low_obj;
         public h_jap_ykk_hukugou_group_c_settings1_jitan h_jap_ykk_hukugou_group_c_settings1_jitan_obj;
         public h_jap_ykk_hukugou_group_c_settings1_high h_jap_ykk_hukugou_group_c_settings1_high_obj;
@@ -871,16 +870,16 @@ namespace SubLotteryMap
         public h_jap_hanabira_ykk_hanabira_hendo_season_giji_low h_jap_hanabira_ykk_hanabira_hendo_season_giji_low_obj;
         public h_jap_hanabira_ykk_hanabira_hendo_season_giji_jitan h_jap_hanabira_ykk_hanabira_hendo_season_giji_jitan_obj;
         public h_jap_hanabira_ykk_hanabira_hendo_season_giji_high h_jap_hanabira_ykk_hanabira_hendo_season_giji_high_obj;
-
-        /// <summary>
-        /// LotBulkYokoku (SubFunction.cs:988), rows 1063-1274: rows 1064-1265.
-        /// </summary>
         public h_jap_ykk_haikei_character_timing_tujo_low h_jap_ykk_haikei_character_timing_tujo_low_obj;
         public h_jap_ykk_haikei_character_timing_tujo_jitan h_jap_ykk_haikei_character_timing_tujo_jitan_obj;
         public h_jap_ykk_haikei_character_timing_tujo_high h_jap_ykk_haikei_character_timing_tujo_high_obj;
         public h_jap_ykk_makimono_tujo_low h_jap_ykk_makimono_tujo_low_obj;
         public h_jap_ykk_makimono_tujo_jitan h_jap_ykk_makimono_tujo_jitan_obj;
         public h_jap_ykk_makimono_tujo_high h_jap_ykk_makimono_tujo_high_obj;
+
+        /// <summary>
+        /// LotBulkYokoku (SubFunction.cs:988), rows 1063-1274: rows 1064-1262.
+        /// </summary>
         public h_jap_ykk_zug_start_tujo_low h_jap_ykk_zug_start_tujo_low_obj;
         public h_jap_ykk_zug_start_tujo_jitan h_jap_ykk_zug_start_tujo_jitan_obj;
         public h_jap_ykk_zug_start_tujo_high h_jap_ykk_zug_start_tujo_high_obj;
@@ -1003,7 +1002,6 @@ namespace SubLotteryMap
         public h_jap_ykk_ougi_scenario_onpu_honome_fuuryuu_premium_jitan h_jap_ykk_ougi_scenario_onpu_honome_fuuryuu_premium_jitan_obj;
         public h_jap_ykk_ougi_scenario_onpu_honome_fuuryuu_premium_high h_jap_ykk_ougi_scenario_onpu_honome_fuuryuu_premium_high_obj;
         public h_com_ending_senpuku_sisa_com h_com_ending_senpuku_sisa_com_obj;
-        public h_com_init_ram_round_com h_com_init_ram_round_com_obj;
         public h_com_over_nyuusyou_se_com h_com_over_nyuusyou_se_com_obj;
         public h_com_round_up_spec_mta_com h_com_round_up_spec_mta_com_obj;
         public h_com_round_up_spec_pca_com h_com_round_up_spec_pca_com_obj;
@@ -1333,6 +1331,13 @@ namespace SubLotteryMap
         public h_com_send_cmd_premium_hendo2_com h_com_send_cmd_premium_hendo2_com_obj;
         public h_com_send_cmd_wakujouge_premium_com h_com_send_cmd_wakujouge_premium_com_obj;
         public h_com_send_cmd_wakusayu_premium_com h_com_send_cmd_wakusayu_premium_com_obj;
+
+        /// <summary>
+        /// Init rows beside LotSendCmd's fin row, outside every loop like IDX_H_COM_INIT_RAM (416); no SubFunction method calls them: rows 1363-1365.
+        /// </summary>
+        public h_com_init_kyakumati_com h_com_init_kyakumati_com_obj;
+        public h_com_init_ram_opening_com h_com_init_ram_opening_com_obj;
+        public h_com_init_ram_round_com h_com_init_ram_round_com_obj;
 
         /// <summary>
         /// HaikeiChangeRTC (SubFunction.cs:1055), rows 1366-1367: rows 1366-1367.

@@ -65,7 +65,7 @@ public class Ball : MonoBehaviour
 		OnChangeLayer (BASE_SORTING_ORDER - coord.zDepth);//毎フレームの処理。弾を前後させる
 
 		//風車に当たったとき毎に呼ぶ処理
-		if (coord.windmillRotateDirection != WindmillRotateDirection.NONE) {
+		if (coord.windmillRotateDirection != WindmillRotateDirection.なし) {
 			// Windmill side is chosen by x position, with 350 as the split; this runs in addition
 			// to the explicit windmill events below.
 			OnHitWindmill ((coord.coord.x <= 350f) ? WindmillType.左 : WindmillType.右, coord.windmillRotateDirection);
@@ -208,7 +208,7 @@ public class Ball : MonoBehaviour
 		// where the tulip stays shut.
 		EventHook.instance.on4th1Lottery.Invoke (100);
 
-		if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus != PlayStatus.NORMAL) {
+		if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus != HendouManager.PlayStatus.遊戯状態_通常) {
 			SingletonMonoBehaviour<ChassisManager>.instance.OpenTurip ();
 		}
 	}

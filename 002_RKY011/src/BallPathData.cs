@@ -105,7 +105,7 @@ public class BallPathData
 				param.weightNormal,
 				param.weightOut,
 			subLotteryState == 0 ? param.weightStart : 0, //スタート
-			subLotteryState == 0 && RoundManager.instance.roundState == RoundManager.RoundState.NONE ? param.weightTurip : 0//電チュー
+			subLotteryState == 0 && RoundManager.instance.roundState == RoundState.なし ? param.weightTurip : 0//電チュー
         };
 
 		var category = (BallPathCategory)LotteryManager.GetLotteryResultIdx (dekidamaResultTbl);

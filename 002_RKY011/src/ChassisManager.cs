@@ -5,7 +5,9 @@ using System;
 
 public enum BallPathCategory
 {
+	Attacker,
 	Normal,
+	Out,
 	Start,
 	Turip
 }
@@ -115,8 +117,8 @@ public class ChassisManager : SingletonMonoBehaviour<ChassisManager>
 								break;
 						case BallPathCategory.Turip:
 								// A tulip entry pays out and draws only when the play status is
-								// not BeforeHendou.
-								if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus != HendouPlayStatus.BeforeHendou)
+								// not 遊戯状態_通常.
+								if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus != HendouManager.PlayStatus.遊戯状態_通常)
 								{
 										PrizeBall (SingletonMonoBehaviour<ConfigureManager>.instance.chassisConfigure.prizeBallOnTulip);
 										FastModeLottery (HoryudamaTokuzuType.特図2);

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using LedEngine;
-using LedEngineLib;
 using SubLotteryMap;
 using UnityEngine;
 using UnityEngine.UI;
@@ -811,7 +809,7 @@ public class DebugManager : SingletonMonoBehaviour<DebugManager> {
     }
 
     public void ToggleDebugUIVisible(GameObject target) {
-        if (SingletonMonoBehaviour<SubLotteryManager>.instance.currentSubLotteryReadyState != SubLotteryState.NONE) {
+        if (SingletonMonoBehaviour<SubLotteryManager>.instance.currentSubLotteryReadyState != SubLotteryManager.SubLotteryReadyState.サブ抽選準備状態_準備OK) {
             return;
         }
 
@@ -1188,18 +1186,18 @@ public class DebugManager : SingletonMonoBehaviour<DebugManager> {
 
         switch (level) {
             case DebugLogLevel.INFO:
-                Debug.Log($"[LOG] {log}", context);
+                UnityEngine.Debug.Log($"[LOG] {log}", context);
                 break;
 
             case DebugLogLevel.WARNING:
-                Debug.LogWarning($"[WARNING] {log}", context);
+                UnityEngine.Debug.LogWarning($"[WARNING] {log}", context);
                 break;
 
             case DebugLogLevel.ERROR:
-                Debug.LogError($"[ERROR] {log}", context);
+                UnityEngine.Debug.LogError($"[ERROR] {log}", context);
                 break;
             case DebugLogLevel.VERBOSE:
-                Debug.Log(log, context);
+                UnityEngine.Debug.Log(log, context);
                 break;
         }
 #endif

@@ -1,5 +1,3 @@
-using LedEngine;
-using LedEngine.Timer;
 using System.Collections.Generic;
 using UnityEngine;
 using System.Collections;

@@ -327,7 +327,7 @@ public class HendouManager : SingletonMonoBehaviour<HendouManager>
 		
 		// フィルタリング（ここでトリガー実行）
 		if (UiStatus.isTrial) {
-			if (lotteryResult.touraku == MillionGold.Point.lottery.DefTourakuMode.TOURAKU_KAISO_DOUKA) {
+			if (lotteryResult.touraku == LotteryResultTouraku.はずれ) {
 				lotteryResult.subCommand = CommandFilter.FilteringTrial(lotteryResult.subCommand, '_', lotteryResult.touraku);
 			} else {
 				lotteryResult.subCommand = CommandFilter.Filtering(lotteryResult.subCommand, '_');
@@ -421,7 +421,7 @@ public class HendouManager : SingletonMonoBehaviour<HendouManager>
 	bool CanHendou()
 	{
 		if (HoryudamaManager.HasHoryudama() &&
-		    SingletonMonoBehaviour<RoundManager>.instance.roundState == RoundManager.RoundState.STANDBY &&
+		    SingletonMonoBehaviour<RoundManager>.instance.roundState == RoundState.なし &&
 		    this.currentHendoReadyState == HendoReadyState.変動準備状態_準備OK) {
 			return true;
 		}

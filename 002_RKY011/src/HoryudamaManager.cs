@@ -4,19 +4,6 @@ using System.Collections;
 using System.Linq;
 using System.Collections.Generic;
 
-[Serializable]
-public class HoryudamaData
-{
-	//名称
-	public string name;
-	//特図の種類
-	public HoryudamaTokuzuType horyudamaType;
-	//表示順
-	public int order;
-	//当選結果
-	public LotteryResult lotteryResult;
-}
-
 public class HoryudamaManager : SingletonMonoBehaviour<HoryudamaManager>
 {
 	/// <summary>
@@ -154,7 +141,7 @@ public class HoryudamaManager : SingletonMonoBehaviour<HoryudamaManager>
 		if (SingletonMonoBehaviour<HoryudamaManager>.instance.horyudamaDataList.Count == 8) {
 			int count = SingletonMonoBehaviour<HoryudamaManager>.instance.horyudamaDataList.Count(h => h.lotteryResult.tourakuGroup == LotteryResultTourakuGroup.特定大当り16R);
 			DebugManager.Log("あっぱれ魚群抽選判定: 特定16R数=" + count + " 当該あたり？=" + SingletonMonoBehaviour<LotteryManager>.instance.currentLotteryResult.IsAtari + " 既にあっぱれ魚群中？=" + SingletonMonoBehaviour<DirectorManager>.instance.isAppareFlag, DebugLogLevel.VERBOSE);
-			if (count >= 1 && !SingletonMonoBehaviour<LotteryManager>.instance.currentLotteryResult.IsAtari && !SingletonMonoBehaviour<DirectorManager>.instance.isAppareFlag && SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus == HendouManager.PlayStatus.IDLE) {
+			if (count >= 1 && !SingletonMonoBehaviour<LotteryManager>.instance.currentLotteryResult.IsAtari && !SingletonMonoBehaviour<DirectorManager>.instance.isAppareFlag && SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus == HendouManager.PlayStatus.遊戯状態_通常) {
 					CommandManager.QueueCommand("E621");
 			}
 		}

@@ -256,7 +256,7 @@ public class LED : SingletonMonoBehaviour<LED>
         // The roll lasts 17 frames unless the play status is OFF, in which case it lasts 100 to
         // 300. Range(0, 5) yields 0 to 4, so one case always applies.
         int delay = 17;
-        if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus == PlayStatus.PLAY_STATUS_OFF)
+        if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus == HendouManager.PlayStatus.遊戯状態_通常)
         {
             switch (UnityEngine.Random.Range(0, 5))
             {
@@ -295,7 +295,7 @@ public class LED : SingletonMonoBehaviour<LED>
             }
         }
         // Outside OFF the final lamp is one of 普通図柄2 to 4. In OFF it is always 普通図柄1.
-        if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus != PlayStatus.PLAY_STATUS_OFF)
+        if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus != HendouManager.PlayStatus.遊戯状態_通常)
         {
             int result = UnityEngine.Random.Range(1, 4);
             for (int i = 0; i < normalResultSegList.Length; i++)

@@ -89,7 +89,7 @@ public class LayerContents0019 : MonoBehaviour
 
         // While LayerContents0188 reports that it is running, this layer leaves the master volume
         // and its own sound alone.
-        if (!LayerContents0188.isVersaRunning)
+        if (!LayerContents0188.LayerContents0188.isVersaRunning)
         {
             SoundManager.SetMasterVolume(0.0f);
             SoundManager.PlayDebug(soundId.Value);
@@ -141,7 +141,7 @@ public class LayerContents0019 : MonoBehaviour
         }
         whiteFilter.enabled = false;
 
-        if (!LayerContents0188.isVersaRunning)
+        if (!LayerContents0188.LayerContents0188.isVersaRunning)
         {
             SoundManager.SetMasterVolume(1.0f);
         }

@@ -124,7 +124,7 @@ public class LotteryManager : SingletonMonoBehaviour<LotteryManager>
         if (UIManager.HasRealUI)
         {
             //本番UIの判定をする
-            playDataType pdt = (key == LotteryParamRateType.低1 || key == LotteryParamRateType.低2) ? playDataType.lowAtariRate : playDataType.highAtariRate;
+            playDataType pdt = (key == LotteryParamRateType.低1 || key == LotteryParamRateType.低2) ? playDataType.normalOdds : playDataType.hiprobOdds;
             // Gives a 1-in-N hit, with N from player settings, e.g. N=300 hits only on dice 0. N
             // must be at least 1.
             int dice = UnityEngine.Random.Range(0, SingletonMonoBehaviour<UIManager>.instance.playerSettingManager.GetValue(pdt));

@@ -332,7 +332,7 @@ public class LotteryResult
 
 		// During jitan or a non-idle lottery, a single pending spin adds 4. Otherwise it takes 4
 		// or more pending spins to add 2.
-		if (SingletonMonoBehaviour<HendouManager>.instance.jitanStock > 0 || SingletonMonoBehaviour<LotteryManager>.instance.lotteryStatus != LotteryManager.LotteryStatus.IDLE) {
+		if (SingletonMonoBehaviour<HendouManager>.instance.jitanStock > 0 || SingletonMonoBehaviour<LotteryManager>.instance.lotteryStatus != LotteryStatus.通常) {
 			if (SingletonMonoBehaviour<HoryudamaManager>.instance.horyudamaDataList.Count >= 1) {
 				hendouCommandOffset = 4;
 			}

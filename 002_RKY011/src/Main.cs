@@ -189,7 +189,7 @@ public class Main : MonoBehaviour
 				
 				if (UIManager.HasRealUI)
 				{
-						SingletonMonoBehaviour<UIManager>.instance.simulator.setGameButtonMode (Simulator.GameMode.Loading);
+						SingletonMonoBehaviour<UIManager>.instance.simulator.setGameButtonMode (0);
 				}
 
 				追っかけ_next_update_time = Time.realtimeSinceStartup + (1.0f / SingletonMonoBehaviour<ConfigureManager>.instance.environmentConfigure.actualFrameRate);

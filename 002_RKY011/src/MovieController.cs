@@ -771,7 +771,7 @@ public class MovieController : MonoBehaviour
 
     #endregion
 
-    public void FadeOut(int duration, bool onLast = true)
+    public void FadeOut(int duration = 25, bool onLast = true)
     {
         StartCoroutine(FadeProcess(CurrentMoviePlayer.movieMaterial, duration, FadeType.FadeOut, onLast));
     }

@@ -1020,7 +1020,7 @@ public class ObbLoadManager : MonoBehaviour
 		// The free-space check compares against the size of the whole expansion file, not the
 		// total of the listed files.
 		decimal obb_filesize = (decimal)fi.Length;
-		decimal space_size = CheckDriveSpace.getAvailableSpaceInBytes(Application.persistentDataPath);
+		decimal space_size = new FileCtrl().checkFreeSpace();
 		
 		if(space_size < obb_filesize)
 		{

@@ -1,5 +1,4 @@
 using System;
-using UI;
 using UnityEngine;
 
 /// <summary>
@@ -360,7 +359,7 @@ public class PlayerManager : SingletonMonoBehaviour<PlayerManager>
 	{
 		// No snapshot is taken while a spin or round is running, so the saved state only ever
 		// reflects a resting machine.
-		if (HendouManager.instance.IsHendouchu || RoundManager.instance.roundState != RoundManager.RoundState.Standby)
+		if (HendouManager.instance.IsHendouchu || RoundManager.instance.roundState != RoundState.なし)
 		{
 			return;
 		}

@@ -1036,7 +1036,7 @@ public class ScreenManager : MonoBehaviour {
 		};
 		// ret is read right after this call, so it only reflects callbacks that already ran during
 		// GetMissionList; if the list arrives later, the method returns false.
-		spw.GetMissionList(onSuccess);
+		spw.GetMissionList(onSuccess, null);
 
 		// 取れなかったら帰る
 		if (!ret) {

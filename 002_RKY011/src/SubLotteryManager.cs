@@ -270,7 +270,7 @@ public class SubLotteryManager : SingletonMonoBehaviour<SubLotteryManager> {
 		}
 		
 		//当たりなら1、それ以外は2。変動中でなく保留もなければ0とする。
-		int horyuCount = lotteryResult.param.lotteryParamTokuzu == LotteryParamTokuzu.atari ? 1 : 2;
+		int horyuCount = lotteryResult.param.lotteryParamTokuzu == HoryudamaTokuzuType.特図1 ? 1 : 2;
 		// Zero means neither spinning nor any held balls.
 		if (!HendouManager.instance.IsHendouchu && HoryudamaManager.instance.horyudamaDataList.Count == 0) {
 			horyuCount = 0;
@@ -369,7 +369,7 @@ public class SubLotteryManager : SingletonMonoBehaviour<SubLotteryManager> {
     //　通常、通常時短、時短、確変、突確
     public static SubFunction.mainstate GetSubLotteryState()
     {
-        SubFunction.mainstate ret = SubFunction.mainstate.NORMAL;
+        SubFunction.mainstate ret = SubFunction.mainstate.low;
         //LotteryManagerの状態から取得する。
         switch (LotteryManager.instance.lotteryStatus)
         {
@@ -377,24 +377,24 @@ public class SubLotteryManager : SingletonMonoBehaviour<SubLotteryManager> {
             case LotteryStatus.通常:
                 /** 時短ストックがあれば通常時短扱い */
                 if (HendouManager.instance.jitanStock > 0){
-	                ret = SubFunction.mainstate.NORMAL_JITAN;
+	                ret = SubFunction.mainstate.jitan;
                 }else{
-	                ret = SubFunction.mainstate.NORMAL;
+	                ret = SubFunction.mainstate.low;
 	            }
             	break;
             // Both jitan kinds map to the same sub state.
             case LotteryStatus.時短A: 
             case LotteryStatus.時短B:
-                ret = SubFunction.mainstate.JITAN;
+                ret = SubFunction.mainstate.jitan;
                 break;
             case LotteryStatus.確変:
-                ret = SubFunction.mainstate.KAKUHEN;
+                ret = SubFunction.mainstate.high;
                 break;
             case LotteryStatus.突確:
-                ret = SubFunction.mainstate.TOTSU;
+                ret = SubFunction.mainstate.tokkaku;
                 break;
         }
-        // Any status not listed falls back to NORMAL.
+        // Any status not listed falls back to low.
         return ret;
     }
 

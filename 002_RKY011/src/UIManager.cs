@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using System.Collections;
 using System.Collections.Generic; //add
-using LedEngine;
 using System.Linq;
 
 /*
@@ -138,7 +137,7 @@ public class UIManager : SingletonMonoBehaviour<UIManager>
             {
                 // Reserve changes outside normal play are ignored; round start clears both
                 // automatic stop reasons instead.
-                if (SingletonMonoBehaviour<RoundManager>.instance.roundState != RoundManager.RoundStatus.Playing) return;
+                if (SingletonMonoBehaviour<RoundManager>.instance.roundState != RoundState.なし) return;
                 int horyuDamaUchidome = playerSettingManager.GetValue(playDataType.reserveStop);//現在の所持保留球で打ち止める数(もしくは0)
                 DebugManager.Log("保留球打ち止め設定=" + horyuDamaUchidome, DebugLogLevel.INFO);
                 if (horyuDamaUchidome == 0) return;

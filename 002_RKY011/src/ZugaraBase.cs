@@ -600,7 +600,7 @@ public class ZugaraBase : MonoBehaviour
 		case ZugaraBase.eSTATUS.BIKKURI:
 			// While the round or variation effects are running, the "a" variants of the blank
 			// clips are used instead.
-			if (SingletonMonoBehaviour<HendouManager>.instance.IsHendouchu || SingletonMonoBehaviour<RoundManager>.instance.roundState != RoundManager.eROUND_STATE.NONE)
+			if (SingletonMonoBehaviour<HendouManager>.instance.IsHendouchu || SingletonMonoBehaviour<RoundManager>.instance.roundState != RoundState.なし)
 			{
 				this.animBody.Play("kakutei_0a");
 			}
@@ -610,7 +610,7 @@ public class ZugaraBase : MonoBehaviour
 			}
 			break;
 		default:
-			if (SingletonMonoBehaviour<HendouManager>.instance.IsHendouchu || SingletonMonoBehaviour<RoundManager>.instance.roundState != RoundManager.eROUND_STATE.NONE)
+			if (SingletonMonoBehaviour<HendouManager>.instance.IsHendouchu || SingletonMonoBehaviour<RoundManager>.instance.roundState != RoundState.なし)
 			{
 				this.animBody.Play("zNormal_0a");
 			}

@@ -71,7 +71,7 @@ namespace LayerContents0008
             {
                 switch (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus)
                 {
-                    case HendouManager.PlayStatus.通常状態:
+                    case HendouManager.PlayStatus.遊戯状態_通常:
                         bgCommands[cmd.command].Invoke();
                         break;
                     default:

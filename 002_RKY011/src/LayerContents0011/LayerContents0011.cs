@@ -45,7 +45,7 @@ namespace LayerContents0011
         {
             switch (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus)
             {
-                case HendouManager.PlayStatus.通常状態:
+                case HendouManager.PlayStatus.遊戯状態_通常:
                     PrepareFadeBG(cmd.command);
                     break;
                 default:
@@ -58,7 +58,7 @@ namespace LayerContents0011
             ProcessSetBG(cmd.command);
 			switch (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus)
 			{
-				case HendouManager.PlayStatus.通常状態:
+				case HendouManager.PlayStatus.遊戯状態_通常:
 					ProcessFadeBGCommand(cmd.command);
 					break;
 				default:
@@ -189,7 +189,7 @@ namespace LayerContents0011
             if (isAcceptedFadeCommand)
             {
                 isAcceptedFadeCommand = false;
-                if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus == HendouManager.PlayStatus.通常状態)
+                if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus == HendouManager.PlayStatus.遊戯状態_通常)
                 {
                     yield break;
                 }
@@ -205,7 +205,7 @@ namespace LayerContents0011
 
             layerContents.Play();
 			// The large telop plays only in the normal state; the small one always plays.
-			if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus == HendouManager.PlayStatus.通常状態)
+			if (SingletonMonoBehaviour<HendouManager>.instance.currentPlayStatus == HendouManager.PlayStatus.遊戯状態_通常)
 			{
 				movieTelop.Play();
 			}

@@ -113,7 +113,7 @@ namespace LayerContents0121
 		{
 			// Blocks new presses until the fade coroutine finishes.
 			this.isAllowPlayEffect = false;
-			yield return StartCoroutine(Y_UM_001.FadeOutEffect(this, this.movie, 200));
+			yield return StartCoroutine(Y_UM_001.FadeOutEffect(this, this.movie, 200, false));
 			this.isAllowPlayEffect = true;
 		}
 	}

@@ -1,3 +1,4 @@
+using Pattern = R_KY_011.R_KY_011.Pattern;
 namespace R_KY_011 {
   using System.Collections;
   using System.Collections.Generic;

@@ -1,5 +1,6 @@
 using System.Collections;
 using UnityEngine;
+using Pattern = R_KY_011.R_KY_011.Pattern;
 
 namespace R_KY_011
 {

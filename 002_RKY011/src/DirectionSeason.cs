@@ -1,0 +1,7 @@
+public enum DirectionSeason
+{
+	春,
+	夏,
+	秋,
+	冬
+}

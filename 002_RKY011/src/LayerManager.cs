@@ -1,0 +1,6 @@
+public class LayerManager
+{
+	public enum LayerID
+	{
+	}
+}

@@ -1,0 +1,5 @@
+public enum LotteryParamRate
+{
+	通常,
+	高確
+}
