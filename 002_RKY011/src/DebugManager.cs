@@ -1174,7 +1174,7 @@ public class DebugManager : SingletonMonoBehaviour<DebugManager> {
         if (!showInfoLog && level == DebugLogLevel.INFO) {
             return;
         }
-        if (!showWarnLog && level == DebugLogLevel.WARNING) {
+        if (!showWarnLog && level == DebugLogLevel.WARN) {
             return;
         }
         if (!showErrorLog && level == DebugLogLevel.ERROR) {
@@ -1189,7 +1189,7 @@ public class DebugManager : SingletonMonoBehaviour<DebugManager> {
                 UnityEngine.Debug.Log($"[LOG] {log}", context);
                 break;
 
-            case DebugLogLevel.WARNING:
+            case DebugLogLevel.WARN:
                 UnityEngine.Debug.LogWarning($"[WARNING] {log}", context);
                 break;
 

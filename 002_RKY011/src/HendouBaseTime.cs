@@ -6,6 +6,5 @@ public enum HendouBaseTime
 	s12,
 	s5,
 	s3,
-	NO_HENDOU,
-	Normal
+	NO_HENDOU
 }

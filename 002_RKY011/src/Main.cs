@@ -247,7 +247,7 @@ public class Main : MonoBehaviour
 				TryToProcessGameFrame ();
 				
 				//2時間経過処理
-				if (!RoundManager.isRoundSkip || SingletonMonoBehaviour<RoundManager>.instance.roundState == RoundState.None)	//大当た時にこの処理が割り込んで入ると大当たり開始時の遊技情報と最大出球数が異常値になる
+				if (!RoundManager.isRoundSkip || SingletonMonoBehaviour<RoundManager>.instance.roundState == RoundState.なし)	//大当た時にこの処理が割り込んで入ると大当たり開始時の遊技情報と最大出球数が異常値になる
 						MakeTwoHoursScore ();
 				
 				if (UiStatus.isTrial)
@@ -272,7 +272,7 @@ public class Main : MonoBehaviour
 				float currentActualFrameDelta;
 				// When nothing is moving, the frame budget is stretched to 75% of the rate. At 60
 				// fps that is 16.7 ms while busy and 22.2 ms while idle.
-				if (SingletonMonoBehaviour<HendouManager>.instance.IsHendouchu || RoundManager.instance.roundState != RoundState.None || Ball.ActiveCount () != 0)
+				if (SingletonMonoBehaviour<HendouManager>.instance.IsHendouchu || RoundManager.instance.roundState != RoundState.なし || Ball.ActiveCount () != 0)
 				{
 						currentActualFrameDelta = (1.0f / SingletonMonoBehaviour<ConfigureManager>.instance.environmentConfigure.actualFrameRate);
 				} else

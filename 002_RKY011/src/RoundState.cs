@@ -10,9 +10,5 @@ public enum RoundState
 	ラウンド中,
 	エンディング,
 	ハズレ,
-	変動,
-	/// <summary>
-	/// The same state as なし, which RoundManager sets when no round runs; Main reads it as None.
-	/// </summary>
-	None = なし
+	変動
 }

@@ -89,7 +89,7 @@ namespace LayerContents0132
                         break;
                     case "A703":
                         // 継続中でもあり、監獄ナイトメア対応のため12sチャンス区間以外は無視
-                        if (SingletonMonoBehaviour<LotteryManager>.instance.currentLotteryResult.HendouBaseTime == HendouBaseTime.Normal)
+                        if (SingletonMonoBehaviour<LotteryManager>.instance.currentLotteryResult.HendouBaseTime == HendouBaseTime.s12)
                         {
                             layerContents.Play();
                             StartCoroutine(PlayAori());
