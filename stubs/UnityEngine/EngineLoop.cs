@@ -45,9 +45,6 @@ namespace UnityEngine
         /// <summary>Seeds UnityEngine.Random.</summary>
         public static void Seed(int seed) { Random.rng = new System.Random(seed); }
 
-        /// <summary>A prefab made by the host: an object outside the scene, for Instantiate to copy.</summary>
-        public static GameObject NewPrefab(string name) { return new GameObject(name, true); }
-
         /// <summary>Runs one frame.</summary>
         public static void RunFrame()
         {

@@ -20,8 +20,6 @@ namespace UnityEngine
 
         public Vector3 localScale { get { return localScl; } set { localScl = value; } }
 
-        public Quaternion localRotation { get { return localRot; } set { localRot = value; } }
-
         public Vector3 localEulerAngles { set { localRot = Quaternion.Euler(value.x, value.y, value.z); } }
 
         private Vector3 lossyScale
@@ -72,8 +70,6 @@ namespace UnityEngine
                 return t;
             }
         }
-
-        public int childCount { get { return children.Count; } }
 
         public void SetParent(Transform parent) { SetParent(parent, true); }
 
