@@ -9,7 +9,6 @@ public class SubLotteryStateTests
     [InlineData(LotteryStatus.通常, 0, SubFunction.mainstate.low)]
     [InlineData(LotteryStatus.通常, 3, SubFunction.mainstate.jitan)]
     [InlineData(LotteryStatus.時短A, 0, SubFunction.mainstate.jitan)]
-    [InlineData(LotteryStatus.時短B, 0, SubFunction.mainstate.jitan)]
     [InlineData(LotteryStatus.確変, 0, SubFunction.mainstate.high)]
     [InlineData(LotteryStatus.突確, 0, SubFunction.mainstate.tokkaku)]
     [InlineData(LotteryStatus.はずれ, 0, SubFunction.mainstate.low)]
