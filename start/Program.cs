@@ -43,6 +43,8 @@ public static class StartGame
 	{
 		// A scene starts with the simulator not yet up (Main.OnDestroy clears this when a scene goes).
 		UiStatus.isSimulatorInitialized = false;
+		// The UI scene's hand-over, as ScreenManager.Start does: the platform's store state says whether this is the trial.
+		UiStatus.isTrial = New<SPW>("SPW").isTrial;
 		New<Main>("_Scripts").forceUseSubLotteryModule = true;
 		ConfigureManager config = New<ConfigureManager>("ConfigureManager");
 		config.environmentConfigure = Resources.Load<EnvironmentConfigure>("Configure/EnvironmentConfigure");
@@ -100,7 +102,8 @@ public static class StartGame
 
 	/// <summary>
 	/// Runs frames. Once the game is up the player turns the launch handle, lends balls whenever none are
-	/// left, and, when no spin or round runs, types the commands into the debug panel.
+	/// left, and, when no spin or round runs, types the commands into the debug panel. Where the trial ends
+	/// (RoundManager.isEndOfTrial), Main hands over to the UI scene's trial-end screen, which is not here: the run ends.
 	/// </summary>
 	public static Counters Run(int frames, string[] commands)
 	{
@@ -109,6 +112,7 @@ public static class StartGame
 		{
 			EngineLoop.RunFrame();
 			if (!UiStatus.isSimulatorInitialized) continue;
+			if (RoundManager.instance.isEndOfTrial) break;
 			launchHandle.value = LaunchPower;
 			if (PlayerManager.instance.ballStock == 0) PlayerManager.instance.BuyBall();
 			if (!typed && !HendouManager.instance.IsHendouchu && RoundManager.instance.roundState == RoundState.なし
@@ -154,8 +158,10 @@ public static class Program
 		int frames = args.Length > 0 ? int.Parse(args[0]) : 3600;
 		EngineLoop.DataRoot = Path.Combine(Path.GetTempPath(), "RKY011-run");
 		StartGame.Build();
+		Console.WriteLine(UiStatus.isTrial ? "== playing the trial (the SPW store state is unpaid): it ends after its first jackpot" : "== playing the full version");
 		Counters counters = StartGame.Run(frames, args.Skip(1).ToArray());
-		Console.WriteLine("== after " + frames + " frames: " + counters);
+		if (RoundManager.instance.isEndOfTrial) Console.WriteLine("== the trial ended after " + Time.frameCount + " frames: " + counters);
+		else Console.WriteLine("== after " + frames + " frames: " + counters);
 		return 0;
 	}
 }

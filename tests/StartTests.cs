@@ -25,10 +25,12 @@ public class StartTests
     }
 
     [Fact]
-    public void ForcedJackpotPlaysItsRoundsAndPaysOut()
+    public void ForcedJackpotPlaysItsRoundsAndPaysOutThenTheTrialEnds()
     {
         NewScene();
         var counters = StartGame.Run(9000, new[] { "C037", "DB01", "9F03" });
+        Assert.True(UiStatus.isTrial);
+        Assert.True(RoundManager.instance.isEndOfTrial);
         Assert.Equal(1, counters.hits);
         Assert.Equal(LotteryStatus.確変, counters.lotteryStatus);
         Assert.True(counters.prize > counters.launched);
