@@ -1,0 +1,110 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.Json.Nodes;
+using UnityEngine;
+using UnityEngine.UI;
+using uTools;
+using Xunit;
+
+// The UI screens over the SPW platform: a screen change, the missions sent on leaving, the event send.
+public class ScreenTests
+{
+    static T Set<T>(object target, string name, T value)
+    {
+        System.Type t = target.GetType();
+        while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) t = t.BaseType;
+        t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+        return value;
+    }
+
+    static Fader NewFader(string name)
+    {
+        var fader = new GameObject(name).AddComponent<Fader>();
+        Set(fader, "image", fader.gameObject.AddComponent<Image>());
+        Set(fader, "tweenAlpha", fader.gameObject.AddComponent<uTweenAlpha>());
+        return fader;
+    }
+
+    static T Part<T>(ScreenManager screens, string name) where T : ScreenBase
+    {
+        var part = new GameObject(name).AddComponent<T>();
+        if (part is DialogBase) Set(part, "dialogFader", NewFader(name + "Fader"));
+        part.gameObject.SetActive(false);
+        return Set(screens, name, part);
+    }
+
+    static string Setting(string name) { return Path.Combine(EngineLoop.DataRoot, name); }
+
+    // The UI scene with a player signed in to the platform, run until the title has faded in.
+    static ScreenManager Scene(out Fader fader)
+    {
+        EngineLoop.Reset();
+        EngineLoop.DataRoot = Path.Combine(Path.GetTempPath(), "rky011-screens-" + System.Guid.NewGuid());
+        Directory.CreateDirectory(EngineLoop.DataRoot);
+        File.WriteAllText(Setting("spw-profile.json"), "{\"nick\":\"tester\",\"liv\":13}");
+        new GameObject("Main Camera").AddComponent<Camera>();
+        var canvas = new GameObject("_MainCanvas");
+        canvas.AddComponent<SPW>();
+        var screens = canvas.AddComponent<ScreenManager>();
+        fader = Set(screens, "fader", NewFader("Fader"));
+        Part<ScreenBase>(screens, "ScreenTitle");
+        for (int i = 0; i < 100; i++) EngineLoop.RunFrame();
+        return screens;
+    }
+
+    [Fact]
+    public void ScreenChangeFinishesForTheSignedInPlayer()
+    {
+        var screens = Scene(out Fader fader);
+        var setting = Part<ScreenBase>(screens, "ScreenGameSetting");
+
+        screens.ChangeSettingScreen();
+
+        Assert.True(setting.gameObject.activeSelf);
+        Assert.False(fader.gameObject.activeSelf);
+        Assert.Equal("tester", UiStatus.userProfile.name);
+    }
+
+    [Fact]
+    public void LeavingSendsTheMergedMissionsThatThePlatformAnswersBack()
+    {
+        var screens = Scene(out _);
+        File.WriteAllText(Setting("spw-missions.json"), "[{\"id\":\"3\",\"date\":\"20250101000000\"}]");
+        var saved = Part<ScreenBase>(screens, "ScreenSaveTitleMessage");
+        var player = new GameObject("PlayerManager").AddComponent<PlayerManager>();
+        player.missionData.CheckPlayCount(777);
+        UiStatus.playMode = 0;
+        UiStatus.initialize();
+
+        screens.ChangeSaveTitleMessage();
+        UiStatus.MissionItem[] back = null;
+        screens.GetComponent<SPW>().GetMissionList(list => back = list, null);
+
+        Assert.True(saved.gameObject.activeSelf);
+        Assert.Contains(3, back.Select(m => m.id));
+        Assert.Equal(player.missionData.SendIDList().TakeWhile(id => id != 0).OrderBy(id => id), back.Select(m => m.id).OrderBy(id => id));
+    }
+
+    [Fact]
+    public void EventSendEndsInTheSuccessDialogWithTheRecordedResult()
+    {
+        var screens = Scene(out _);
+        File.WriteAllText(Setting("spw-event.json"), "{\"running\":true}");
+        var closed = new GameObject("EventDialog");
+        closed.transform.SetParent(screens.transform, false);
+        closed.SetActive(false);
+        var success = Part<DialogBase>(screens, "DialogEventSuccess");
+        SPWConsts.eventInitialize(3);
+        SPWConsts.eventPrizeBall(500);
+        SPWConsts.eventSubtractionBall(200);
+
+        screens.putGameEventScore();
+        for (int i = 0; i < 6; i++) EngineLoop.RunFrame();
+
+        Assert.True(success.gameObject.activeSelf);
+        JsonNode sent = JsonNode.Parse(File.ReadAllText(Setting("spw-event.json")))["sent"][0];
+        Assert.Equal(300, (int)sent["dedama"]);
+        Assert.Equal(3, (int)sent["region"]);
+    }
+}
