@@ -12,7 +12,8 @@ namespace UnityEngine
 {
     /// <summary>
     /// A request started when it is made. A coroutine that yields it goes on once isDone. A path or a
-    /// file:// address is read from disk at once; anything else goes over HTTP (a POST when there is data).
+    /// file:// address is read from disk at once; anything else goes over HTTP (a POST when there is data), a
+    /// request for the ranking host that the ranking server's setting names to that server on this machine.
     /// </summary>
     public class WWW : IDisposable
     {
@@ -30,6 +31,7 @@ namespace UnityEngine
             bool http = url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
             if (http)
             {
+                url = RankingServer.Server.Route(url);
                 task = Task.Run(() => Send(url, postData));
                 return;
             }
