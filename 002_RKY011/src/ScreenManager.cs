@@ -887,8 +887,8 @@ public class ScreenManager : MonoBehaviour {
 		// プロフィールを再設定
 		GetUserProfileFromTalvatoSDK();
 
-		// The hits score is sent only after the balls score succeeds. ret is checked below right
-		// after these calls, so only callbacks that already ran can change the dialog shown.
+		// The hits score is sent only after the balls score succeeds. The server's answer decides:
+		// both sent deletes the send file, either refused shows the error dialog and keeps it.
 		rankingAPI.PutScore(RankingAPI.RankingID.HaveBalls, apiSendBalls, UiStatus.userProfile.name, UiStatus.userProfile.area,
 		                    ()=>
 			{
@@ -902,7 +902,7 @@ public class ScreenManager : MonoBehaviour {
 				(RankingAPI.ErrorCode e)=>
 					{
 						Debug.Log("Failure putscore API(1)" + e);
-						ret = false;
+						ShowDialog(ScoreErrorMessDialog);
 				}
 				);
 			},
@@ -910,7 +910,7 @@ public class ScreenManager : MonoBehaviour {
 			(RankingAPI.ErrorCode e)=>
 				{
 					Debug.Log("Failure putscore API(2)" + e);
-					ret = false;
+					ShowDialog(ScoreErrorMessDialog);
 			});
 
 		Debug.Log("スコア送信");
@@ -936,10 +936,6 @@ public class ScreenManager : MonoBehaviour {
 		// エラーダイアログを表示
 		if (!ret) {
 			ShowDialog(ScoreErrorMessDialog);		// スコア送信エラーダイアログ
-		} else {
-		// 正常に送信した場合、スコア送信ファイルを削除する
-		send.DeleteSendScore ();
-		
 		}
 	}
 
