@@ -10,7 +10,7 @@ using Xunit;
 // The UI screens over the SPW platform: a screen change, the missions sent on leaving, the event send.
 public class ScreenTests
 {
-    static T Set<T>(object target, string name, T value)
+    internal static T Set<T>(object target, string name, T value)
     {
         System.Type t = target.GetType();
         while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) t = t.BaseType;
@@ -26,7 +26,7 @@ public class ScreenTests
         return fader;
     }
 
-    static T Part<T>(ScreenManager screens, string name) where T : ScreenBase
+    internal static T Part<T>(ScreenManager screens, string name) where T : ScreenBase
     {
         var part = new GameObject(name).AddComponent<T>();
         if (part is DialogBase) Set(part, "dialogFader", NewFader(name + "Fader"));
@@ -34,10 +34,10 @@ public class ScreenTests
         return Set(screens, name, part);
     }
 
-    static string Setting(string name) { return Path.Combine(EngineLoop.DataRoot, name); }
+    internal static string Setting(string name) { return Path.Combine(EngineLoop.DataRoot, name); }
 
     // The UI scene with a player signed in to the platform, run until the title has faded in.
-    static ScreenManager Scene(out Fader fader)
+    internal static ScreenManager Scene(out Fader fader)
     {
         EngineLoop.Reset();
         EngineLoop.DataRoot = Path.Combine(Path.GetTempPath(), "rky011-screens-" + System.Guid.NewGuid());
