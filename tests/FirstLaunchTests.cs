@@ -35,15 +35,30 @@ public class FirstLaunchTests
         Assert.True(result.activeSelf);
     }
 
+    // lendRate: picked on the settings screen for a training game before this one.
     [Theory]
-    [InlineData(0, 0, 3000, 1200)]
+    [InlineData(0, 3, 3000, 1200)]
     [InlineData(1, 0, 0, 0)]
     public void NewGameStartsWithTheModesBallsAndLendRate(int playMode, int lendRate, int balls, int balance)
     {
+        EngineLoop.Reset();
+        var panel = new GameObject("Panel");
+        foreach (var name in new[] { "Image", "ImageLocal", "RawImageRate1", "RawImageRate2", "RawImageRate3", "RawImageRate4" })
+        {
+            var part = new GameObject(name);
+            part.transform.SetParent(panel.transform, false);
+            part.AddComponent<Image>();
+            part.AddComponent<Button>();
+        }
+        var setting = new GameObject("ScreenGameSetting").AddComponent<Setting>();
+        UiStatus.playMode = 1;
+        EngineLoop.RunFrame();
+        setting.setLendRate(lendRate);
+        setting.gameObject.SetActive(false);
         UiStatus.playMode = playMode;
-        UiStatus.settingDataForSend.lendRate = lendRate;
         try
         {
+            setting.gameObject.SetActive(true);
             UiStatus.initialize();
             Assert.Equal(balls, UiStatus.balancePayment.buyBalls);
             Assert.Equal(balls, UiStatus.balanceArray[0].haveBalls);

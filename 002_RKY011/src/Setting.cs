@@ -50,9 +50,7 @@ public class Setting : ScreenBase
         //通常時は固定
         if (mode == 0)
         {
-            // Mode 0 forces the stored rate to 0, but the radio images below read
-            // settingDataForSend, not settingData.
-            UiStatus.settingData.lendRate = 0;
+            UiStatus.settingDataForSend.lendRate = 0;
         }
 
         //倍率
