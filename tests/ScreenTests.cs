@@ -67,6 +67,23 @@ public class ScreenTests
     }
 
     [Fact]
+    public void DialogOpenedAgainKeepsItsDimBackground()
+    {
+        var screens = Scene(out _);
+        var help = Part<DialogBase>(screens, "DialogRankingHelp");
+        var dim = GameObject.Find("DialogRankingHelpFader");
+
+        screens.ShowRankingHelpDialog();
+        for (int i = 0; i < 30; i++) EngineLoop.RunFrame();
+        help.OnClose();
+        for (int i = 0; i < 30; i++) EngineLoop.RunFrame();
+        screens.ShowRankingHelpDialog();
+        for (int i = 0; i < 30; i++) EngineLoop.RunFrame();
+
+        Assert.True(dim.activeSelf);
+    }
+
+    [Fact]
     public void LeavingSendsTheMergedMissionsThatThePlatformAnswersBack()
     {
         var screens = Scene(out _);

@@ -50,11 +50,10 @@ public class Fader : MonoBehaviour {
 		tweenAlpha.duration = duration;
 		
 		this.onFinished = onFinished;
-		// Listeners are added and never removed here, so callbacks from earlier fades can stay on
-		// the event.
 		if (tweenAlpha.onFinished == null) {
 			tweenAlpha.onFinished = new UnityEvent();
 		}
+		tweenAlpha.onFinished.RemoveAllListeners();
 
 		if (onFinished != null) {
 			tweenAlpha.onFinished.AddListener(onFinished);
