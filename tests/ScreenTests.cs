@@ -84,6 +84,20 @@ public class ScreenTests
     }
 
     [Fact]
+    public void StatisticsShowPlayTimeBeyondADayInHours()
+    {
+        EngineLoop.Reset();
+        for (int i = 1; i <= 12; i++) new GameObject("Text2").AddComponent<Text>().transform.SetParent(new GameObject("ImageData" + i).transform, false);
+        Util.pauseTime = new System.TimeSpan(25, 0, 7);
+
+        new GameObject("BasisData").AddComponent<BasisData>();
+        EngineLoop.RunFrame();
+
+        Assert.Equal("25:00:07", GameObject.Find("ImageData1/Text2").GetComponent<Text>().text);
+        Util.pauseTime = System.TimeSpan.Zero;
+    }
+
+    [Fact]
     public void LeavingSendsTheMergedMissionsThatThePlatformAnswersBack()
     {
         var screens = Scene(out _);

@@ -22,9 +22,8 @@ public class BasisData : MonoBehaviour {
 		
 		// パチンコ稼働時間
 		txt = GameObject.Find("ImageData1/Text2").GetComponent<Text>();
-		// Only hours, minutes and seconds are shown, so days in pauseTime do not appear.
 		txt.text = string.Format("{0:00}:{1:00}:{2:00}",
-			Util.pauseTime.Hours, Util.pauseTime.Minutes, Util.pauseTime.Seconds);
+			(int)Util.pauseTime.TotalHours, Util.pauseTime.Minutes, Util.pauseTime.Seconds);
 		
 		// 回転回数
 		txt = GameObject.Find("ImageData2/Text2").GetComponent<Text>();
