@@ -25,6 +25,19 @@ public class StartTests
     }
 
     [Fact]
+    public void DebugPanelSetsTheBallStockTyped()
+    {
+        NewScene();
+        StartGame.Run(600, new string[0]);
+        var typed = new GameObject("BallStock").AddComponent<UnityEngine.UI.Text>();
+        typed.text = "1000";
+
+        DebugManager.instance.ChangeBallStock(typed);
+
+        Assert.Equal(1000, PlayerManager.instance.ballStock);
+    }
+
+    [Fact]
     public void ForcedJackpotPlaysItsRoundsAndPaysOutThenTheTrialEnds()
     {
         NewScene();

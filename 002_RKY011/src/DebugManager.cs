@@ -926,7 +926,7 @@ public class DebugManager : SingletonMonoBehaviour<DebugManager> {
     public void ChangeBallStock(Text text) {
         var ballStock = int.Parse(text.text);
         SingletonMonoBehaviour<PlayerManager>.instance.boughtBallCount =
-            SingletonMonoBehaviour<PlayerManager>.instance.ballStock -
+            SingletonMonoBehaviour<PlayerManager>.instance.boughtBallCount -
             SingletonMonoBehaviour<PlayerManager>.instance.boughtBallCount -
             SingletonMonoBehaviour<PlayerManager>.instance.prizeBallCount +
             SingletonMonoBehaviour<PlayerManager>.instance.launchBallCount + ballStock;
