@@ -138,9 +138,14 @@ namespace UnityEngine
             return Directory.Exists(dir) ? dir : null;
         }
 
-        /// <summary>{"name":"Rank","active":true,"tag":"UIScreen","components":["Canvas",{"type":"UnityEngine.UI.Text","fields":{"text":"1"}}],"children":[...]}</summary>
-        private static GameObject MakePrefab(JsonElement e, Transform parent)
+        /// <summary>
+        /// {"name":"Rank","active":true,"tag":"UIScreen","components":["Canvas",{"type":"UnityEngine.UI.Text","fields":{"text":"1"}}],"children":[...]}.
+        /// Fields are filled once the whole tree stands, so that "./child/path" can name an object of the same prefab.
+        /// </summary>
+        private static GameObject MakePrefab(JsonElement e, Transform parent, List<(Component, JsonElement)> fills = null)
         {
+            bool root = fills == null;
+            if (root) fills = new List<(Component, JsonElement)>();
             GameObject go = new GameObject(JsonFields.Str(e, "name") ?? "GameObject", true);
             if (parent != null) go.transform.Attach(parent);
             if (e.TryGetProperty("tag", out JsonElement tag)) go.tag = tag.GetString();
@@ -157,13 +162,18 @@ namespace UnityEngine
                         continue;
                     }
                     Component comp = go.AddComponent(t);
-                    if (c.ValueKind == JsonValueKind.Object && c.TryGetProperty("fields", out JsonElement fields)) JsonFields.Fill(comp, fields);
+                    if (c.ValueKind == JsonValueKind.Object && c.TryGetProperty("fields", out JsonElement fields)) fills.Add((comp, fields));
                 }
             }
             if (e.TryGetProperty("children", out JsonElement children))
             {
-                foreach (JsonElement child in children.EnumerateArray()) MakePrefab(child, go.transform);
+                foreach (JsonElement child in children.EnumerateArray()) MakePrefab(child, go.transform, fills);
             }
+            if (!root) return go;
+            Transform outer = JsonFields.prefabRoot;
+            JsonFields.prefabRoot = go.transform;
+            try { foreach (var (comp, fields) in fills) JsonFields.Fill(comp, fields); }
+            finally { JsonFields.prefabRoot = outer; }
             return go;
         }
 
@@ -186,10 +196,13 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Fills an object's serialized fields from JSON, by field name: numbers, strings, bools, enums (by name or number), arrays, lists, nested objects; a string in an engine-object field is a Resources path.</summary>
+    /// <summary>Fills an object's serialized fields from JSON, by field name: numbers, strings, bools, enums (by name or number), arrays, lists, nested objects; a string in an engine-object field is a Resources path, or "./a/b" an object of the prefab being made.</summary>
     internal static class JsonFields
     {
         private static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
+
+        /// <summary>The root of the prefab whose fields are being filled.</summary>
+        internal static Transform prefabRoot;
 
         internal static string Str(JsonElement e, string property)
         {
@@ -240,7 +253,10 @@ namespace UnityEngine
             }
             if (typeof(Object).IsAssignableFrom(t))
             {
-                return v.ValueKind == JsonValueKind.String ? Resources.LoadAs(v.GetString(), t) : null;
+                if (v.ValueKind != JsonValueKind.String) return null;
+                if (!v.GetString().StartsWith("./") || prefabRoot == null) return Resources.LoadAs(v.GetString(), t);
+                Transform found = prefabRoot.Find(v.GetString().Substring(2));
+                return found == null ? null : t == typeof(GameObject) ? found.gameObject : found.gameObject.GetComponent(t);
             }
             if (t.IsArray)
             {
