@@ -67,7 +67,9 @@ public static class StartGame
 		New<DirectorManager>("DirectorManager");
 		New<RoundManager>("RoundManager");
 		New<SoundManager>("SoundManager");
-		New<DisplayLayerManager>("DisplayLayerManager").lcdLayerParent = Child<RectTransform>(New<Canvas>("LCD"), "Layers");
+		DisplayLayerManager layers = New<DisplayLayerManager>("DisplayLayerManager");
+		layers.lcdLayerParent = Child<RectTransform>(New<Canvas>("LCD"), "Layers");
+		layers.lcdSwapLayerPrefab = Resources.Load<Image>("Prefabs/LcdSwapLayer");
 
 		ChassisManager chassis = New<ChassisManager>("ChassisManager");
 		chassis.ballDrawLayer = Child<RectTransform>(chassis, "BallDrawLayer").gameObject;
@@ -80,6 +82,10 @@ public static class StartGame
 		New<LampManager>("LampManager");
 		LED_Lamp_Manager ledParts = New<LED_Lamp_Manager>("LED parts");
 		foreach (string lamp in new[] { "W217", "W217_add", "B001", "B001A_add", "B001B_add" }) Child<tk2dSprite>(ledParts, lamp);
+		// The round header's two sides (LayerContents0084 starts their animators), with the lamps that follow them.
+		foreach (string lamp in new[] { "W233", "W233_add", "W236", "W236_add", "W239", "W249", "W249_add", "W252", "W252_add", "W255" }) Child<tk2dSprite>(ledParts, lamp);
+		Header<YakumonoLController>("YakumonoHeader-L");
+		Header<YakumonoRController>("YakumonoHeader-R");
 
 		ReelController reels = New<ReelController>("ReelController");
 		reels.ReelPrefab = Resources.Load<ReelBase>("Prefabs/Reel");
@@ -135,6 +141,14 @@ public static class StartGame
 		T child = New<T>(name);
 		child.transform.SetParent(parent.transform, false);
 		return child;
+	}
+
+	/// <summary>A header side: its animator, off until a round opening starts it, and the ChildPosition its lamps follow.</summary>
+	private static void Header<T>(string name) where T : Component
+	{
+		T header = New<T>(name);
+		header.gameObject.AddComponent<Animator>().enabled = false;
+		new GameObject("ChildPosition").transform.SetParent(header.transform, false);
 	}
 
 	/// <summary>A [SerializeField] private field, set as the scene does.</summary>
