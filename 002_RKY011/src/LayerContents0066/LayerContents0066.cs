@@ -69,6 +69,7 @@ namespace LayerContents0066
             // names from A40x, A41x and A42x are all set before loading.
             SingletonMonoBehaviour<EventHook>.instance.onAfterAcceptAllCommands += Prepare;
             SingletonMonoBehaviour<EventHook>.instance.onProcessCommand += ProcessCommand;
+            SingletonMonoBehaviour<EventHook>.instance.onPushActionButton += OnPushActionButton;
 
             //  扇開放種類
             oogiTypeCommands.Add("A411", () => oogiType = OogiType.ID1_春);
