@@ -1,4 +1,4 @@
-// Stand-in for CRI Mana's CriManaPlayer (CRIWARE movie player): takes the file, decodes and shows nothing, and walks through the states its callers wait for.
+// Stand-in for CRI Mana's CriManaPlayer (CRIWARE movie player): takes the file, decodes and shows nothing, and walks through the states its callers wait for, logging the file it has ready, plays and ends.
 using UnityEngine;
 
 public class CriManaPlayer : MonoBehaviour
@@ -156,6 +156,14 @@ public class CriManaPlayer : MonoBehaviour
 		playRequested = false;
 		_frameInfo.frame_no = seekFrame;
 		_status = Status.Playing;
+		Report("playing");
+	}
+
+	/// <summary>Logs what a renderer would show: the file and the engine frame.</summary>
+	private void Report(string what)
+	{
+		string root = Application.persistentDataPath + "/";
+		Debug.Log("CRI Mana: " + what + " " + (moviePath.StartsWith(root) ? moviePath.Substring(root.Length) : moviePath) + " (frame " + Time.frameCount + ")");
 	}
 
 	/// <summary>
@@ -175,6 +183,7 @@ public class CriManaPlayer : MonoBehaviour
 				break;
 			case Status.Prep:
 				_status = Status.Ready;
+				Report("prepared");
 				break;
 			case Status.Ready:
 				if (playRequested)
@@ -193,6 +202,7 @@ public class CriManaPlayer : MonoBehaviour
 					else
 					{
 						_status = Status.PlayEnd;
+						Report("ended");
 					}
 				}
 				break;
