@@ -33,11 +33,20 @@ public class ReelBase : MonoBehaviour
 	/// <summary>0 = 上, 1 = 下, 2 = 中 (the index into ReelController.reels).</summary>
 	public int id;
 	public ZugaraBase[] symbols;
-	/// <summary>Position the reel comes to rest on: the left column shows symbols[stopPosition + 4].</summary>
-	public int stopPosition;
+	/// <summary>
+	/// Position the reel comes to rest on: the left column shows symbols[stopPosition + 4]. It is kept
+	/// within the reel's length, as ReelController moves it by plain sums (top 14 - 15 = -1 is 17) and
+	/// compares it with wrapped values.
+	/// </summary>
+	public int stopPosition
+	{
+		get { return stop; }
+		set { stop = ((value % Length) + Length) % Length; }
+	}
 	public int finalStopPosition;
 	public eSTATUS reelStatus = eSTATUS.WAIT;
 
+	int stop;
 	float alpha = 1f;
 	int[] scenario = new int[0];
 	int actionIndex = -1;
@@ -47,6 +56,11 @@ public class ReelBase : MonoBehaviour
 	bool isTopStopReported;
 	float[] baseX;
 	float symbolSpace;
+
+	int Length
+	{
+		get { return id == (int)ReelRow.中 ? ReelController.MAX_ZUGARA_CENTER : ReelController.MAX_ZUGARA; }
+	}
 
 	/// <summary>
 	/// Opacity of every symbol of this reel.
@@ -208,8 +222,7 @@ public class ReelBase : MonoBehaviour
 			}
 			symbolSpace = baseX[1] - baseX[0];
 		}
-		int length = id == (int)ReelRow.中 ? ReelController.MAX_ZUGARA_CENTER : ReelController.MAX_ZUGARA;
-		position = ((p % length) + length) % length;
+		position = ((p % Length) + Length) % Length;
 		for (int j = 0; j < symbols.Length; j++)
 		{
 			Vector3 lp = symbols[j].transform.localPosition;

@@ -1006,8 +1006,8 @@ public class ReelController : SingletonMonoBehaviour<ReelController>
 	{
 		// Maps a stop position to an index into ReelNumberMap: the left column sits 4 symbols past
 		// stopPosition, centre 5, right 6 (assuming ReelColumn is 左=0, 中=1, 右=2). Example: top
-		// stopPosition 11, centre column reads index 16. Callers must keep stopPosition small
-		// enough that index+1 or +2 stays inside the array.
+		// stopPosition 11, centre column reads index 16. ReelBase keeps stopPosition within the
+		// reel's length, so index+1 or +2 stays inside the array.
 		return GetReel(row).stopPosition + 4 + (int)column;
 	}
 
