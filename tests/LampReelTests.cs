@@ -6,6 +6,23 @@ using Xunit;
 public class LampReelTests
 {
     [Fact]
+    public void ALampPatternLightsTheLedParts()
+    {
+        EngineLoop.Reset();
+        EngineLoop.DataRoot = Path.Combine(Path.GetTempPath(), "rky011-lamp-" + System.Guid.NewGuid());
+        StartGame.Build();
+        StartGame.Run(30, new string[0]);
+        Color white = GameObject.Find("B001A_add").GetComponent<tk2dSprite>().color;
+        Assert.Equal(16, LampManager.instance.GetNowLampId());
+        Assert.True(white.r > 0 && white.g == white.r);
+
+        LampManager.instance.SetLampPattern(19);
+        EngineLoop.RunFrame();
+        Color red = GameObject.Find("B001A_add").GetComponent<tk2dSprite>().color;
+        Assert.True(red.r > 0 && red.g == 0 && red.b == 0);
+    }
+
+    [Fact]
     public void StopPositionsPastTheReelsEndWrap()
     {
         EngineLoop.Reset();
