@@ -79,7 +79,9 @@ public static class StartGame
 		New<SubLotteryManager>("SubLotteryManager");
 		New<LampManager>("LampManager");
 		LED_Lamp_Manager ledParts = New<LED_Lamp_Manager>("LED parts");
-		foreach (string lamp in new[] { "W217", "W217_add", "B001", "B001A_add", "B001B_add" }) Child<tk2dSprite>(ledParts, lamp);
+		// W233-W255 are the lamps that YakumonoL/RController find by name.
+		foreach (string lamp in new[] { "W217", "W217_add", "B001", "B001A_add", "B001B_add",
+			"W233", "W233_add", "W236", "W236_add", "W239", "W249", "W249_add", "W252", "W252_add", "W255" }) Child<tk2dSprite>(ledParts, lamp);
 
 		ReelController reels = New<ReelController>("ReelController");
 		reels.ReelPrefab = Resources.Load<ReelBase>("Prefabs/Reel");
