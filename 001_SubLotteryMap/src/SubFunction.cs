@@ -1212,6 +1212,7 @@ namespace SubLotteryMap
 
             SetSubCommand(kariWKCom);
 
+            kariWKCom = "";
             switch (data[784])
             {
                 case 1656: /* エリア_エリア1の当選*/
@@ -1289,8 +1290,8 @@ namespace SubLotteryMap
         }
 
         /// <summary>
-        /// The command code is the mode base ORed with the reel offset and the list index. For
-        /// example, the default mode, the top reel and 0x03C6 (index 3) give 0xB100 | 0x00 | 3,
+        /// The command code is the mode base added to the reel offset and the list index. For
+        /// example, the default mode, the top reel and 0x03C6 (index 3) give 0xB100 + 0x00 + 3,
         /// which is "B103". 0x03D1 on the middle reel (index 2) gives "B122".
         /// </summary>
         private string SetZugaraCommand(uint reelkind, int[] zugaralist, int[] data, mainstate state)
@@ -1482,6 +1483,7 @@ namespace SubLotteryMap
                         break;
                 }
 
+                if (data[630] != 1395 && data[630] != 1396 && data[630] != 1397)
                 switch (reelkind)
                 {
                     case ZugaraTop:
@@ -1507,7 +1509,7 @@ namespace SubLotteryMap
             if (retVal == 0)
                 return "";
             else
-                return Convert.ToString(zugaraIndex | reelkind | retVal, 16).ToUpper();
+                return Convert.ToString(zugaraIndex + reelkind + retVal, 16).ToUpper();
         }
 
         /// <summary>
