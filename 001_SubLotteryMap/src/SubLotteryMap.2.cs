@@ -297,8 +297,8 @@ namespace SubLotteryMap
 	{
 		private int[][] lotteryWeightMap1 = { new int[]{ 205, 36, 5, 1,} };
 		private int[][] lotteryWeightMap2 = { new int[]{ 102, 16, 2, 1,} };
-		private int[][] keys1 = { new int[]{ 0, 0, 2, 0, 0, 0,}, };
-		private int[][] keys2 = { new int[]{ 0, 0, 2, 0, 0, 0,}, };
+		private int[][] keys1 = { new int[]{ 0, 0, 2, 0, 0, 0, 0,}, };
+		private int[][] keys2 = { new int[]{ 0, 0, 2, 0, 0, 0, 0,}, };
 		private int[][] values = { new int[]{ 34, 1461, 1488, 1505,}, new int[]{ 2249, 2008, 2004, 2002,}, new int[]{ 1001, 1002, 1003, 1004,}, new int[]{ 1124, 1125, 89, 1272,}, new int[]{ 1033, 1033, 1033, 1033,},};
 		public override string Lottery(int[] param)
 		{
@@ -320,7 +320,7 @@ namespace SubLotteryMap
 					break;
 				default: return "";
 			}
-			// keys1 and keys2 have six entries while this key has seven. Any change to the key
+			// keys1 and keys2 have seven entries to match this key. Any change to the key
 			// length has to be matched in both tables.
 			int Idx = IndexOf(keys, key);
 			if (Idx == -1) return "";
@@ -341,8 +341,8 @@ namespace SubLotteryMap
 	{
 		private int[][] lotteryWeightMap1 = { new int[]{ 338, 172, 50, 1,} };
 		private int[][] lotteryWeightMap2 = { new int[]{ 169, 78, 13, 1,} };
-		private int[][] keys1 = { new int[]{ 0, 0, 2, 0, 0, 0,}, };
-		private int[][] keys2 = { new int[]{ 0, 0, 2, 0, 0, 0,}, };
+		private int[][] keys1 = { new int[]{ 0, 0, 2, 0, 0, 0, 0,}, };
+		private int[][] keys2 = { new int[]{ 0, 0, 2, 0, 0, 0, 0,}, };
 		private int[][] values = { new int[]{ 36, 1488, 1488, 1505,}, new int[]{ 2317, 2009, 2005, 2002,}, new int[]{ 1001, 1002, 1003, 1004,}, new int[]{ 1124, 1125, 89, 1272,}, new int[]{ 1035, 1035, 1035, 1035,},};
 		public override string Lottery(int[] param)
 		{
@@ -381,8 +381,8 @@ namespace SubLotteryMap
 	{
 		private int[][] lotteryWeightMap1 = { new int[]{ 192, 177, 31,} };
 		private int[][] lotteryWeightMap2 = { new int[]{ 96, 89, 15,} };
-		private int[][] keys1 = { new int[]{ 0, 0, 2, 0, 0, 0,}, };
-		private int[][] keys2 = { new int[]{ 0, 0, 2, 0, 0, 0,}, };
+		private int[][] keys1 = { new int[]{ 0, 0, 2, 0, 0, 0, 0,}, };
+		private int[][] keys2 = { new int[]{ 0, 0, 2, 0, 0, 0, 0,}, };
 		private int[][] values = { new int[]{ 32, 1478, 1488,}, new int[]{ 2248, 2024, 2005,}, new int[]{ 1001, 1002, 1003,}, new int[]{ 1124, 1125, 89,}, new int[]{ 1032, 1032, 1032,},};
 		public override string Lottery(int[] param)
 		{
