@@ -79,8 +79,14 @@ namespace SubLotteryMap
 			// There is no zero check here; param[765] gets 4, 5 or 6 by column.
 			param[765] = values[0][lot_value_idx];
 			param[767] = values[1][lot_value_idx];
-			param[769] = values[2][lot_value_idx];
-			param[771] = values[3][lot_value_idx];
+			if (values.Length > 2)
+			{
+				param[769] = values[2][lot_value_idx];
+			}
+			if (values.Length > 3)
+			{
+				param[771] = values[3][lot_value_idx];
+			}
             return "";
 		}
 	}
