@@ -92,8 +92,14 @@ namespace SubLotteryMap
 			// There is no zero check here; param[764] gets 3, 4 or 5 by column.
 			param[764] = values[0][lot_value_idx];
 			param[766] = values[1][lot_value_idx];
-			param[768] = values[2][lot_value_idx];
-			param[770] = values[3][lot_value_idx];
+			if (values.Length > 2)
+			{
+				param[768] = values[2][lot_value_idx];
+			}
+			if (values.Length > 3)
+			{
+				param[770] = values[3][lot_value_idx];
+			}
             return "";
 		}
 	}
