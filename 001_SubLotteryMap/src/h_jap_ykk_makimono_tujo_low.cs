@@ -93,8 +93,14 @@ namespace SubLotteryMap
 			// three.
 			param[764] = values[0][lot_value_idx];
 			param[766] = values[1][lot_value_idx];
-			param[768] = values[2][lot_value_idx];
-			param[770] = values[3][lot_value_idx];
+			if (values.Length > 2)
+			{
+				param[768] = values[2][lot_value_idx];
+			}
+			if (values.Length > 3)
+			{
+				param[770] = values[3][lot_value_idx];
+			}
             return "";
 		}
 	}
