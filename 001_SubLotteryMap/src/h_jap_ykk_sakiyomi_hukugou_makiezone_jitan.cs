@@ -34,7 +34,7 @@ namespace SubLotteryMap
         /// Row 0 is written to param[658]. Row 1 feeds param[795], where 0 means leave param[795]
         /// as it is.
         /// </summary>
-        private int[][] values = { new int[] { 53, 21 }, new int[] { 0, 3 } };
+        private int[][] values = { new int[] { 53, 21, 21 }, new int[] { 0, 3, 3 } };
 
         public override string Lottery(int[] param)
         {
