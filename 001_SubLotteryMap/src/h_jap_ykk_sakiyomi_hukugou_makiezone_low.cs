@@ -12,7 +12,7 @@ namespace SubLotteryMap
         private int[][] lotteryWeightMap3 = { new int[] { 6450, 1550 } };
         private int[][] lotteryWeightMap4 = { new int[] { 6300, 1700 } };
         private int[][] lotteryWeightMap5 = { new int[] { 6100, 1900 } };
-        private int[][] lotteryWeightMap6 = { new int[] { 5900, 9100 } };
+        private int[][] lotteryWeightMap6 = { new int[] { 5900, 2100 } };
         private int[][] lotteryWeightMap7 = { new int[] { 5700, 2300 } };
         private int[][] lotteryWeightMap8 = { new int[] { 5500, 2500 } };
         private int[][] lotteryWeightMap9 = { new int[] { 8, 4000 } };
