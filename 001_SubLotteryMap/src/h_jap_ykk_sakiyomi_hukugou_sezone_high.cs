@@ -31,7 +31,7 @@ namespace SubLotteryMap
         /// <summary>
         /// The drawn column picks the value written to param[659].
         /// </summary>
-        private int[][] values = { new int[] { 57, 18, 3, 2, 2 } };
+        private int[][] values = { new int[] { 57, 18, 3, 2, 2 }, new int[] { 0, 0, 0, 0, 0 } };
         public override string Lottery(int[] param)
         {
             string rtnVal = "";
