@@ -31,7 +31,7 @@ namespace SubLotteryMap
         /// <summary>
         /// Values are indexed by the drawn column, so 57 comes from column 0 and 18 from column 1.
         /// </summary>
-        private int[][] values = { new int[] { 57, 18, 3, 2, 2 } };
+        private int[][] values = { new int[] { 57, 18, 3, 2, 2 }, new int[] { 0, 0, 0, 0, 0 } };
         public override string Lottery(int[] param)
         {
             string rtnVal = "";
