@@ -35,7 +35,7 @@ namespace SubLotteryMap
         /// <summary>
         /// The drawn column selects the value for param[659].
         /// </summary>
-        private int[][] values = { new int[] { 57, 18, 3, 2, 2 } };
+        private int[][] values = { new int[] { 57, 18, 3, 2, 2 }, new int[] { 0, 0, 0, 0, 0 } };
         public override string Lottery(int[] param)
         {
             string rtnVal = "";
