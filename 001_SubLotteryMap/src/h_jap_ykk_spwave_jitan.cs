@@ -15,7 +15,7 @@ namespace SubLotteryMap
         /// </summary>
         private int[][] keys1 = { new int[] { 737, 15, 0 } };
         private int[][] keys2 = { new int[] { 1542, 15, 0 } };
-        private int[][] values = { new int[] { 1, 0 } };
+        private int[][] values = { new int[] { 1, 0, 0 } };
 
         public override string Lottery(int[] param)
         {
