@@ -1,13 +1,13 @@
 namespace SubLotteryMap
 {
     /// <summary>
-    /// Variant that matches only when param[374] is 3 and has one weight row of {500}.
+    /// Variant that matches only when param[374] is 3 and has a weight row of {500} for each key.
     /// </summary>
     public class h_zug_temp_yokobue_reach_chame_wakugai_double_com : MasterClass
     {
-        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500 } };
+        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500 },new int[]{ 500 } };
         /// <summary>
-        /// Only the first key has a weight row, so this key row pairs with weight row 0.
+        /// Keys are read as {param[374], param[146], param[162]}.
         /// </summary>
         private int[][] keys = new int[][] { new int[]{ 3, 130, 194 },new int[]{ 3, 130, 201 } };
         /// <summary>
