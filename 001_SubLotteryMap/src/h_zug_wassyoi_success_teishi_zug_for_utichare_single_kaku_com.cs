@@ -5,14 +5,13 @@ namespace SubLotteryMap
     /// </summary>
     public class h_zug_wassyoi_success_teishi_zug_for_utichare_single_kaku_com : MasterClass
     {
-        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500,350,100,50 },new int[]{ 92,83,83 } };
+        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500,350,150 },new int[]{ 92,83,83 } };
         /// <summary>
         /// Keys are read as {param[1175], param[134], param[152], param[160], param[168]}.
         /// </summary>
         private int[][] keys = new int[][] { new int[]{ 4,93,221,243,249 },new int[]{ 5,93,221,229,272 } };
         /// <summary>
-        /// The first weight row has four entries, 500, 350, 100 and 50, against three value
-        /// columns.
+        /// Each weight row has three entries, one for each value column.
         /// </summary>
         private int[][] values = new int[][] { new int[]{ 220,230,220 },new int[]{ 913,829,923 },new int[]{ 202,202,202 } };
         public override string Lottery(int[] param)
