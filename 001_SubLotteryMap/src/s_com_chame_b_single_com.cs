@@ -8,8 +8,8 @@ namespace SubLotteryMap
         private int[][] lotteryWeightMap1 = new int[][] { new int[]{ 200,200,400 },new int[]{ 200,400,400 } };
         private int[][] lotteryWeightMap2 = new int[][] { new int[]{ 200,200,300 },new int[]{ 200,300,300 } };
         /// <summary>
-        /// Keys are read as {param[127], param[145], param[161]}, but these entries begin with 1099
-        /// or 1100 while the switch values are 1124 and 1125.
+        /// Keys are read as {param[161], param[145], param[127]}; these entries begin with 1099
+        /// or 1100 and end with the switch values 1124 and 1125.
         /// </summary>
         private int[][] keys1 = new int[][] { new int[]{ 1099,1083,1124 },new int[]{ 1099,1086,1124 } };
         private int[][] keys2 = new int[][] { new int[]{ 1100,1083,1125 },new int[]{ 1100,1086,1125 } };
@@ -21,7 +21,7 @@ namespace SubLotteryMap
         {
             // When the switch is set, the call returns before reading or writing param.
             if (SubLotteryDataManager.NoExecute) return "";
-            var key = new int[] { param[127], param[145], param[161] };
+            var key = new int[] { param[161], param[145], param[127] };
             int[][] weightMap, keys;
             // Any value other than 1124 or 1125 returns before the key lookup.
             switch( param[127] )
