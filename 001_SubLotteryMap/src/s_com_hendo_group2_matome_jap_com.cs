@@ -5,7 +5,7 @@ namespace SubLotteryMap
     /// </summary>
     public class s_com_hendo_group2_matome_jap_com : MasterClass
     {
-        private int[][] lotteryWeightMap = new int[][] { };
+        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500 } };
         /// <summary>
         /// Keys are read as {param[19], param[48]}.
         /// </summary>
