@@ -5,7 +5,7 @@ namespace SubLotteryMap
     /// </summary>
     public class s_com_reachme_b_double_com : MasterClass
     {
-        private int[][] lotteryWeightMap = new int[][] { };
+        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500 } };
         /// <summary>
         /// Keys are read as {param[127], param[145]}.
         /// </summary>
