@@ -40,7 +40,7 @@ namespace SubLotteryMap {
 		};
 
 		/// <summary>
-		/// Row j is written to the j-th flag below; the drawn column picks the outcome.
+		/// The drawn index picks the row; column j is written to the j-th flag below.
 		/// </summary>
 		private int[][] values = new int[][]
 		{
@@ -77,9 +77,9 @@ namespace SubLotteryMap {
 			int lotIndex = LotteryManager.GetLotteryResultIdx( weightMap);
 
 			// 重みのインデックスに従ってparamに結果を代入する
-			param[193] = values[ 0][ lotIndex]; // 振り分け演出用フラグ 1
-			param[201] = values[ 1][ lotIndex]; // 振り分け演出用フラグ 2
-			param[209] = values[ 2][ lotIndex]; // 振り分け演出用フラグ 3
+			param[193] = values[ lotIndex][ 0]; // 振り分け演出用フラグ 1
+			param[201] = values[ lotIndex][ 1]; // 振り分け演出用フラグ 2
+			param[209] = values[ lotIndex][ 2]; // 振り分け演出用フラグ 3
 
 			return "";
 		}
