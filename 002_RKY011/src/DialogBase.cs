@@ -16,7 +16,7 @@ public class DialogBase : ScreenBase  {
 
 	protected override void Update () {
 		if (Input.GetKeyDown(KeyCode.Escape) && !busy) {
-			this.Out();
+			this.Out(onClosed);
 		}
 	}
 
