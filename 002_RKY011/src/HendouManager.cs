@@ -615,6 +615,9 @@ public class HendouManager : SingletonMonoBehaviour<HendouManager>
 		}
 
 		foreach (string reelId in new string[] {"A", "B", "C"}) {
+			if (param.reel != reelId && param.reel != "@") {
+				continue;
+			}
 			// Finds the most recent action driving this reel; a "@" action on either side counts
 			// for every reel. Only entries whose duration for this reel is still set (not -1)
 			// qualify.
