@@ -31,21 +31,22 @@ public class HistoryData : MonoBehaviour {
 		for(int i=0 ; i<20 ; i++){
 			
 			// 大当たり（確変 or 通常）
-			string obj = "History" + (i+1) + "/Image/Image1";
-			GameObject obj1 = GameObject.Find(obj);
+			Transform parent = GameObject.Find("History" + (i+1) + "/Image").transform;
+			string obj = "Image1";
+			GameObject obj1 = parent.Find(obj).gameObject;
 			img = obj1.GetComponent<Image>();
 			img.sprite = Resources.Load<Sprite>("Texture/" +
 				(UiStatus.history[i].isLongHit ? "data_img_0001_03" : "data_img_0001_04"));
 			obj1.SetActive((UiStatus.history[i].zugara > 0));
 			
 			// 終了後高確
-			obj = "History" + (i+1) + "/Image/Image2";
-			obj1 = GameObject.Find(obj);
+			obj = "Image2";
+			obj1 = parent.Find(obj).gameObject;
 			obj1.SetActive(UiStatus.history[i].hiProb);
 
 			// Zugara
-			obj = "History" + (i+1) + "/Image/Image3";
-			obj1 = GameObject.Find(obj);
+			obj = "Image3";
+			obj1 = parent.Find(obj).gameObject;
 			img2 = obj1.GetComponent<RawImage>();
 			if(UiStatus.history[i].zugara>0){
 				img2.texture =
