@@ -162,10 +162,19 @@ namespace LayerContents0011
                     
                     layerContents.Play();
                     PlayFadeBG();
+                    StartCoroutine(ClearFadeFlag());
                     break;
                 default:
                     break;
             }
+        }
+
+        // Clears the flag once a background set from the same step has had its frame to read it.
+        private IEnumerator ClearFadeFlag()
+        {
+            yield return StartCoroutine(Util.WaitForFrames(1));
+            yield return null;
+            isAcceptedFadeCommand = false;
         }
 
         private void PlayFadeBG()
