@@ -58,10 +58,7 @@ namespace LayerContents0056
 
         private IEnumerator Prepare()
         {
-            // Movies are prepared END_DELAY frames after accept, the same length as AutoDisable's
-            // wait, and that pending stop is cancelled again here.
-            yield return StartCoroutine(Util.WaitForFrames(END_DELAY));
-
+            // Movies are prepared at once on accept, and any pending stop is cancelled here too.
             StopCoroutine(AUTO_DISABLE_FUNC_NAME);
 
             // Resets the horizontal offset before the side-specific clips are chosen.
@@ -88,6 +85,7 @@ namespace LayerContents0056
             movieBACK.Prepare();
             movieFRONT.Prepare();
             movieMAINScrollOut.Prepare();
+            yield break;
         }
 
         private void ProcessCommand(CommandManager.Command cmd)
