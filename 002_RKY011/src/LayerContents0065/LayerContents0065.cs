@@ -68,9 +68,11 @@ namespace LayerContents0065
 
                 case "A711":
 
-                    // A711 replays the already loaded movie and does not swap it.
+                    // A711 swaps to the purple telop, as when accepted before A701 plays.
                     if (!isActiveAndEnabled) return;
 
+                    //  紫モード
+                    movie.SetMovie(ID, "テロップ_SP紫", CriManaPlayer.SetMode.SetOnly);
                     movie.Play();
                     break;
 
