@@ -51,6 +51,7 @@ namespace LayerContents0066
 
         bool buttonOpenReverse;
         bool allowButton;
+        bool buttonWindowOpen;
 
         [System.NonSerialized]
         public static bool isOugiShow = false;
@@ -110,9 +111,8 @@ namespace LayerContents0066
         {
             allowButton = false;
             yield return StartCoroutine(Util.WaitForFrames(16));
-            // CoolDown sets this back to true even after Play has closed the press window, so a
-            // press near the end can reopen it.
-            allowButton = true;
+            // CoolDown restores this only while Play's press window is still open.
+            allowButton = buttonWindowOpen;
         }
         
         void AcceptCommand(CommandManager.Command cmd)
@@ -282,8 +282,10 @@ namespace LayerContents0066
 
                     //  表ボタンでの操作可能時間
                     allowButton = true;
+                    buttonWindowOpen = true;
                     yield return StartCoroutine(Util.WaitForFrames(160));
                     allowButton = false;
+                    buttonWindowOpen = false;
 
                     yield return StartCoroutine(Util.WaitForFrames(16));
 
@@ -312,8 +314,10 @@ namespace LayerContents0066
 
                     //  表ボタンでの操作可能時間
                     allowButton = true;
+                    buttonWindowOpen = true;
                     yield return StartCoroutine(Util.WaitForFrames(128));
                     allowButton = false;
+                    buttonWindowOpen = false;
 
                     yield return StartCoroutine(Util.WaitForFrames(32));
 
@@ -346,9 +350,9 @@ namespace LayerContents0066
             isReadyToPlay = false;
 
             buttonOpenReverse = false;
-            // Button state is reset here because CoolDown can leave allowButton true from an
-            // earlier round.
+            // Button state is reset here so nothing carries over from an earlier round.
             allowButton = false;
+            buttonWindowOpen = false;
 
             layerContents.Prepare();
 
