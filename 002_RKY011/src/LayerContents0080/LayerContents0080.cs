@@ -28,11 +28,9 @@ namespace LayerContents0080 {
 
     void AppareProcessBind ()
     {
-      // Standby sets the flag and queues E621. E621 runs the appare lottery and then invokes
-      // onAppareTaiki again.
+      // E621 runs the appare lottery and then invokes onAppareTaiki, which sets the flag.
       EventHook.instance.onAppareTaiki += () => {
         DirectorManager.instance.isAppareFlag = true;
-        CommandManager.QueueCommand("E621");
         SoundManager.Play(SoundId.SE_準備中だよの声_あっぱれ魚群祭り_ウリン_);
       };
       EventHook.instance.onStartHendou += (s) => {
