@@ -62,8 +62,8 @@ namespace LayerContents0097
 
                 if (RoundManager.instance.IsShowLogo)
                 {
-                    movieLogoUmi.SetMovie(ID, "ロゴ_TALVATO", CriManaPlayer.SetMode.Standby);
-                    movieLogoTalvato.SetMovie(ID, "ロゴ_海物語", CriManaPlayer.SetMode.Standby);
+                    movieLogoUmi.SetMovie(ID, "ロゴ_海物語", CriManaPlayer.SetMode.Standby);
+                    movieLogoTalvato.SetMovie(ID, "ロゴ_TALVATO", CriManaPlayer.SetMode.Standby);
                 }
 
                 switch (cmd.command)
