@@ -119,9 +119,9 @@ namespace LayerContents0168
             // in a slot that is mid-move.
             StartCoroutine(MoveCooldown());
 
-            // This count is taken after the ball was consumed. A count of zero means no queued
-            // icons to shift, so the active icon is only spawned.
-            if (horyuCountTotal > 0)
+            // This count is taken after the ball was consumed. A count of zero with no slot 0
+            // icon shown means no queued icons to shift, so the active icon is only spawned.
+            if (horyuCountTotal > 0 || horyuZugara[0].gameObject.activeSelf)
             {
                 tougaiZugara.gameObject.SetActive(true);
                 for (int i = 0; i < 8; i++)
