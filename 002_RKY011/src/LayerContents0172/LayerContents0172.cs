@@ -51,9 +51,10 @@ namespace LayerContents0172
 		{
 			switch (cmd.command)
 			{
-				// E171 only prepares the movies here; playback happens in the Play coroutine, not
-				// from this handler.
+				// E171 starts the Play coroutine, which runs the playback.
 				case "E171":
+					layerContents.Play ();
+					StartCoroutine (Play ());
 					break;
 			}
 		}
