@@ -555,6 +555,11 @@ public class MovieController : MonoBehaviour
         var path = CurrentMoviePlayer.moviePath;
         MovieManager.Release(CurrentMoviePlayer);
         CurrentMoviePlayer = null;
+        if (BackMoviePlayer != null)
+        {
+            MovieManager.Release(BackMoviePlayer);
+            BackMoviePlayer = null;
+        }
         Initialize();
 
         // .usmあえりとるとエラーが出るので、
@@ -720,7 +725,7 @@ public class MovieController : MonoBehaviour
                         loopMovieFile = movieFile;
                     }
 
-                    isSuccess = CurrentMoviePlayer.SetFile(null, loopMovieFile, CriManaPlayer.SetMode.AppendRepeatedly);
+                    isSuccess = target.SetFile(null, loopMovieFile, CriManaPlayer.SetMode.AppendRepeatedly);
                     if (!isSuccess)
                     {
                         DebugManager.Log("ループ用動画設定失敗。name:" + target.name + " loopFilePath:" + loopMovieFile + " mode:CriManaPlayer.SetMode.AppendRepeatedly", DebugLogLevel.ERROR);
@@ -819,14 +824,14 @@ public class MovieController : MonoBehaviour
     }
 
     /// <summary>
-    /// Scale grows linearly from 1; note the result, e.g. amount 1.02 over 10 frames gives 1 +
-    /// 0.102*i, ending near 2.0 before resetting to 1.
+    /// Scale grows linearly from 1 toward amount, e.g. amount 1.02 over 10 frames gives 1 +
+    /// 0.002*i, before resetting to 1.
     /// </summary>
     IEnumerator Zoom(int duration, float amount)
     {
         for (int i = 0; i < duration; i++)
         {
-            float progress = amount / duration * i + 1;
+            float progress = (amount - 1) / duration * i + 1;
             CurrentDisplayImage.transform.localScale = new Vector3(progress, progress, progress);
             yield return StartCoroutine(Util.WaitForFrames(1));
         }
