@@ -339,11 +339,11 @@ public class PlayerManager : SingletonMonoBehaviour<PlayerManager>
 		var playerData = PlayerManager.instance;
 		playerData.missionData.CheckAtariDeme(ReelController.instance.atariDeme);
 		playerData.missionData.CheckAtariSeason(DirectorManager.instance.currentBGLocation);
-		// The play-count check uses the sum of the per-state totals, which this method does not
-		// reset.
-		playerData.missionData.CheckPlayCount(UiStatus.basisData.normalGames + UiStatus.basisData.shortGames + UiStatus.basisData.hiProbGames);
+		// The play-count check uses the spin count since the last hit, which this method then
+		// resets.
+		playerData.missionData.CheckPlayCount(hendouCount);
 
-		// Only the per-round count is cleared; the per-state totals are kept for the next check.
+		// Only the per-round count is cleared; the per-state totals are kept.
 		hendouCount = 0;
 
 		if (UIManager.HasRealUI) {
