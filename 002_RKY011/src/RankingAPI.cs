@@ -21,11 +21,6 @@ public class RankingAPI : MonoBehaviour
     private const Int32 TIMEOUT = 10;
     #endregion
 
-    /// <summary> 操作を終えた瞬間にロックできるように雑に実装 </summary>
-    private float requestTime = 0;
-
-    private WWW www = null;
-
     /// <summary> ランキングの種類 </summary>
     public enum RankingID : int
     {
@@ -192,15 +187,14 @@ public class RankingAPI : MonoBehaviour
             }
         }
 
-        // Marks the start for TimeoutCheck. A second request started before this one finishes
-        // replaces www and the start time that both coroutines read.
-        this.requestTime = Time.time;
+        // Marks the start for TimeoutCheck. Each request keeps its own www and start time.
+        float requestTime = Time.time;
 
         //リクエスト送信
-        www = new WWW(url, form.data);
+        WWW www = new WWW(url, form.data);
 
         //タイムアウトチェックの開始（ロックをかけるため）
-        yield return StartCoroutine(TimeoutCheck(onFailure));
+        yield return StartCoroutine(TimeoutCheck(www, requestTime, onFailure));
 
         // Reached after completion, or after TimeoutCheck gave up while www is still pending. In
         // that case the failure callback may run twice, or the pending request may be read.
@@ -262,11 +256,11 @@ public class RankingAPI : MonoBehaviour
         }
     }
 
-    private IEnumerator TimeoutCheck(Action<ErrorCode> onFailure)
+    private IEnumerator TimeoutCheck(WWW request, float startTime, Action<ErrorCode> onFailure)
     {
-        while (null != this.www && !this.www.isDone)
+        while (null != request && !request.isDone)
         {
-            if (Time.time - this.requestTime < TIMEOUT)
+            if (Time.time - startTime < TIMEOUT)
             {
                 yield return null;
             }
