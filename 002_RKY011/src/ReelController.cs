@@ -333,12 +333,12 @@ public class ReelController : SingletonMonoBehaviour<ReelController>
 		}
 
 		// Rejects 3-4-1 lined up in the left, centre or right column. i shifts all three reels
-		// together by one position, and the fixed pattern is top 11, centre 5, bottom 7.
+		// together by one position, and the fixed pattern is top 11, centre 5, bottom 17.
 		for (int i = -1; i < 2; i++)
 		{
 			if (GetReel(ReelRow.上).stopPosition == 11 + i
 				&& GetReel(ReelRow.中).stopPosition == 5 + i
-				&& GetReel(ReelRow.下).stopPosition == 7 + i)
+				&& GetReel(ReelRow.下).stopPosition == 17 + i)
 			{
 				DebugManager.Log("通常変動出目:３４１(" + (i == -1 ? "左" : i == 0 ? "中" : "右") + "列)につきリロール。");
 				return true;
