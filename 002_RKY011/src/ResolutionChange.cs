@@ -15,6 +15,9 @@ public static class ResolutionChange
 	public static void Change(float rate, bool vHalf = false)
 	{
 		if(Application.isMobilePlatform) {
+			if (defaultResolution == Vector2.zero) {
+				defaultResolution = new Vector2 (Screen.width, Screen.height);
+			}
 			Screen.SetResolution ((int)(defaultResolution.x * rate), (int)(defaultResolution.y * rate  * (vHalf ? 0.5f : 1f)), false);
 		}
 	}
