@@ -77,8 +77,9 @@ public class ScreenBase : MonoBehaviour
 		}
 		else
 		{
-			// With no tween items busy stays true, because only the tween callback clears it.
+			// With no tween items the caller's callback runs first, then busy is cleared, as in the tween path.
 			if (OnFinishedIn != null) OnFinishedIn();
+			OFinishedTweenIn();
 		}
 	}
 	
@@ -111,6 +112,7 @@ public class ScreenBase : MonoBehaviour
 		else
 		{
 			if (OnFinishedOut != null) OnFinishedOut();
+			OnFinishedTweenOut();
 		}
 	}
 	
