@@ -286,7 +286,7 @@ public class Simulator : MonoBehaviour {
 
 	//---------------------------------------------------------------------------------
 	public void AddPayOut( int payOut ){
-		UiStatus.balancePayment.payOut = payOut;
+		UiStatus.balancePayment.payOut += payOut;
 	}
 
 	//---------------------------------------------------------------------------------
