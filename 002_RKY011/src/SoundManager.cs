@@ -337,7 +337,9 @@ public class SoundManager : SingletonMonoBehaviour<SoundManager> {
 		}
 
 		//フェードアウトコルーチンを止める。
-		instance.StopCoroutine("InnerFadeOutBGM");
+		if((int)channelId == 0){
+			instance.StopCoroutine("InnerFadeOutBGM");
+		}
 
 		// A negative vol, the default, means use the master volume.
 		if (vol < 0f) {
