@@ -29,14 +29,14 @@ namespace SubLotteryMap {
 				param[49]
 			};
 
-			// param[100] picks the table pair: 1002 uses the second set and 1005 the first. Any
+			// param[100] picks the table pair: 1002 uses the first set and 1005 the second. Any
 			// other value ends without changing param[666].
 			switch(param[100]) {
-				case 1002:
+				case 1005:
 					weightMap = lotteryWeightMap2;
 					keys = keys2;
 					break;
-				case 1005:
+				case 1002:
 					weightMap = lotteryWeightMap1;
 					keys = keys1;
 					break;

@@ -41,8 +41,8 @@ new int[]{650}
 			int[][] lotteryWeightMap = null;
 			int[][] keys = null;
 			switch(param[100]) {
-                case 1002: lotteryWeightMap = lotteryWeightMap2; keys = keys2; break;
-                case 1005: lotteryWeightMap = lotteryWeightMap1; keys = keys1; break;
+                case 1005: lotteryWeightMap = lotteryWeightMap2; keys = keys2; break;
+                case 1002: lotteryWeightMap = lotteryWeightMap1; keys = keys1; break;
                 default: return "";
             }
 			int mode = IndexOf(keys, paramStr);
