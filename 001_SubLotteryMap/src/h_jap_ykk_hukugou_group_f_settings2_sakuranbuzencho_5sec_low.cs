@@ -27,9 +27,7 @@ new int[]{61,100,1003,654},
 new int[]{61,100,1004,654}
 };
         private int[][] values = new int[][] {
-new int[]{666},
-new int[]{665},
-new int[]{664}
+new int[]{666,665,664}
 };
 		public override string Lottery(int[] param)
 		{

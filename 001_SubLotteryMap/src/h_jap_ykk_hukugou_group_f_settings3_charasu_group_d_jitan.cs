@@ -12,9 +12,7 @@ new int[]{1002,666,654},
 new int[]{1005,666,654}
 };
         private int[][] values = new int[][] {
-new int[]{664},
-new int[]{669},
-new int[]{750}
+new int[]{664,669,750}
 };
 		public override string Lottery(int[] param)
 		{

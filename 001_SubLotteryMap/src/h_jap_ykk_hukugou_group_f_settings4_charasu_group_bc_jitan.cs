@@ -33,8 +33,7 @@ new int[]{73,654},
 new int[]{935,654}
 };
         private int[][] values = new int[][] {
-new int[]{666},
-new int[]{670}
+new int[]{666,670}
 };
 		public override string Lottery(int[] param)
 		{

@@ -27,11 +27,7 @@ new int[]{658,654},
 new int[]{659,654}
 };
         private int[][] values = new int[][] {
-new int[]{649},
-new int[]{650},
-new int[]{651},
-new int[]{652},
-new int[]{653}
+new int[]{649,650,651,652,653}
 };
 		public override string Lottery(int[] param)
 		{
