@@ -15,9 +15,9 @@ namespace SubLotteryMap
     };// 単発ループ格納用
     private int[][] values = new int[][]{
     new int[]{0, 25, 50}, //29/64
-    new int[]{0},
+    new int[]{0, 0},
     new int[]{151, 155},
-    new int[]{0}
+    new int[]{0, 0}
     };
 
 
