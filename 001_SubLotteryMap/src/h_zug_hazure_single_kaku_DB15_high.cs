@@ -14,10 +14,9 @@ namespace SubLotteryMap
     new int[]{0}
     };// 単発ループ格納用
     private int[][] values = new int[][]{
-    new int[]{0},
-    new int[]{2},
-    new int[]{151},
-    new int[]{0}
+    new int[]{2, 2, 2, 2},
+    new int[]{151, 151, 151, 151},
+    new int[]{0, 0, 0, 0}
     };
 
     public override string Lottery(int[] param)

@@ -14,7 +14,6 @@ namespace SubLotteryMap
     new int[]{0}
     };// 単発ループ格納用
     private int[][] values = new int[][]{
-    new int[]{0, 25, 50}, //31/64
     new int[]{0},
     new int[]{151, 155},
     new int[]{0}
