@@ -6,7 +6,7 @@ namespace SubLotteryMap
     /// </summary>
     public class h_zug_temp_yokobue_reach_chame_wakugai_single_lr_com : MasterClass
     {
-        private int[][] lotteryWeightMap = new int[][] { };
+        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500 },new int[]{ 500 } };
         /// <summary>
         /// Keys are read as {param[374], param[146], param[162]}.
         /// </summary>
