@@ -59,7 +59,7 @@ namespace SubLotteryMap {
 		};
 
 		/// <summary>
-		/// Rows 0 to 3 are written to param; columns are the drawable outcomes.
+		/// Rows are outcomes; columns 0 to 3 go to param.
 		/// </summary>
 		private int[][] values = new int[][]
 		{
@@ -112,12 +112,12 @@ namespace SubLotteryMap {
 			int lotIndex = LotteryManager.GetLotteryResultIdx( weightMap);
 
 			// 重みのインデックスに従ってparamに結果を代入する
-			param[145] = values[ 0][ lotIndex]; // キャラslide量
+			param[145] = values[ lotIndex][ 0]; // キャラslide量
 			// 145, 153 and 161 are both search inputs and outputs; searchKey holds the old values,
 			// so the next call is keyed on the new state.
-			param[153] = values[ 1][ lotIndex]; // キャラslide方向
-			param[161] = values[ 2][ lotIndex]; // サブ有利区間状態
-			param[127] = values[ 3][ lotIndex]; // 演出種類
+			param[153] = values[ lotIndex][ 1]; // キャラslide方向
+			param[161] = values[ lotIndex][ 2]; // サブ有利区間状態
+			param[127] = values[ lotIndex][ 3]; // 演出種類
 
 			return "";
 		}
