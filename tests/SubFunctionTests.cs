@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using SubLotteryMap;
 using Xunit;
 
@@ -54,6 +55,43 @@ public class SubFunctionTests
         data.SubLotteryData["S_当該C_変動D_変動パターン指定コマンド種別"] = pattern;
         data.SubLotteryData["S_当該C_変動D_変動時間指定コマンド種別"] = pattern;
         Assert.StartsWith(start, sf.StartLotteryHendo(data, state));
+    }
+
+    // The command steps that StartLotteryHendo runs after its draws, on the slots the draws leave.
+    static string Command(string step, int[] slots)
+    {
+        var outCommand = typeof(SubFunction).GetField("OutCommand", BindingFlags.NonPublic | BindingFlags.Static);
+        outCommand.SetValue(null, "");
+        object[] args = step == "SendCmdIppatsuCommand" ? new object[] { slots } : new object[] { slots, SubFunction.mainstate.low };
+        object ret = typeof(SubFunction).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Loaded(), args);
+        return (string)(ret ?? outCommand.GetValue(null));
+    }
+
+    [Fact]
+    public void IppatsuCommandIsSentOnceWhenTheAreaSlotMatchesNoCase()
+    {
+        var slots = new int[1380];
+        slots[781] = 1651; slots[784] = 1;
+        Assert.Equal("IPTxP1", Command("SendCmdIppatsuCommand", slots));
+    }
+
+    [Theory]
+    [InlineData("SetZugaraCommandMiddle", 154, "B182")]
+    [InlineData("SetZugaraCommandBottom", 162, "B1A2")]
+    public void ReelCommandKeepsTheReelOffsetInAModeEndingIn60(string step, int slot, string code)
+    {
+        var slots = new int[1380];
+        slots[376] = 1; slots[122] = 1121; slots[slot] = 0x03D1;
+        Assert.Equal(code, Command(step, slots));
+    }
+
+    [Fact]
+    public void ChameSlotPicksTheTopReelPattern()
+    {
+        var slots = new int[1380];
+        slots[376] = 1; slots[95] = 1; slots[89] = 0x03C5;
+        slots[625] = 1477; slots[630] = 1395; slots[248] = 0x03C6;
+        Assert.Equal("B103", Command("SetZugaraCommandTop", slots));
     }
 }
 
