@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -37,5 +39,22 @@ public class LampReelTests
         // SetDemeRandomHazure's odd miss at its ends (top 14 - 17 - 1, bottom 17 + 1).
         reels.ForceSetStopPosition(14 - 17 - 1, 17 + 1, 15);
         Assert.False(reels.IsWakugaiAtari());
+    }
+
+    // SetDemeFixed341's 3-4-1 (top 11, centre 5, bottom 17) in the right and centre column.
+    [Theory]
+    [InlineData(-1)]
+    [InlineData(0)]
+    public void ANormalSpinRerollsA341Line(int i)
+    {
+        EngineLoop.Reset();
+        ReelController reels = new GameObject("ReelController").AddComponent<ReelController>();
+        reels.ReelPrefab = Resources.Load<ReelBase>("Prefabs/Reel");
+        reels.ZugaraPrefab = Resources.Load<ZugaraBase>("Prefabs/Zugara");
+        reels.GenerateReel();
+        reels.ForceSetStopPosition(11 + i, 17 + i, 5 + i);
+        ReelColumn column = (ReelColumn)(1 - i);
+        Assert.Equal(new[] { 3, 4, 1 }, new[] { ReelRow.上, ReelRow.中, ReelRow.下 }.Select(row => reels.GetReelDemeNumber(row, column)));
+        Assert.True((bool)typeof(ReelController).GetMethod("IsBadTujouHendouDeme", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(reels, null));
     }
 }

@@ -95,6 +95,24 @@ public class RankingTests
     }
 
     [Fact]
+    public void ARankingReadWhileAScoreIsSentGetsItsOwnAnswer()
+    {
+        Scene();
+        File.WriteAllText(ScreenTests.Setting("ranking-scores.json"), "[{\"ruid\":1,\"score\":9000,\"nick\":\"C\",\"liv\":1,\"date\":\"" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + "\"}]");
+        using var server = RankingServer.Server.Start();
+        var api = new GameObject("RankingAPI").AddComponent<RankingAPI>();
+        UiStatus.Ranking? read = null;
+        bool sent = false;
+
+        api.GetScore(RankingAPI.RankingID.HaveBalls, RankingAPI.Term.None, r => read = r, null);
+        api.PutScore(RankingAPI.RankingID.HitsNum, 3, "A", 13, () => sent = true, null);
+        RunUntil(() => read != null && sent);
+
+        Assert.True(sent);
+        Assert.Equal(9000, read.Value.Ranks[0].Score);
+    }
+
+    [Fact]
     public void SendToAServerThatIsNotRunningShowsTheErrorAndKeepsTheScore()
     {
         var screens = Scene();

@@ -37,4 +37,19 @@ public class ScoreAndMissionTests
         restored.CheckTotalMissions(ids);
         Assert.Equal(ids, restored.SendIDList());
     }
+
+    [Fact]
+    public void ARoundEndChecksTheSpinsSinceTheLastHit()
+    {
+        EngineLoop.Reset();
+        EngineLoop.DataRoot = Path.Combine(Path.GetTempPath(), "rky011-score-" + System.Guid.NewGuid());
+        StartGame.Build();
+        StartGame.Run(30, new string[0]);
+        UiStatus.basisData.normalGames = 777;
+        PlayerManager.instance.hendouCount = 50;
+
+        EventHook.instance.onClearRollCount();
+
+        Assert.False(PlayerManager.instance.missionData.FLG_ゾロ目の回転数で大当り);
+    }
 }

@@ -84,6 +84,44 @@ public class ScreenTests
     }
 
     [Fact]
+    public void AScreenWithoutTweensLeavesAndComesInWhole()
+    {
+        var screens = Scene(out _);
+        var title = (ScreenBase)typeof(ScreenManager).GetField("ScreenTitle", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screens);
+        var setting = Part<ScreenBase>(screens, "ScreenGameSetting");
+
+        screens.ChangeSettingScreen();
+
+        Assert.False(title.gameObject.activeSelf);
+        Assert.False(setting.busy);
+    }
+
+    [Fact]
+    public void HistoryPanelDrawnAgainShowsTheRowsItHid()
+    {
+        EngineLoop.Reset();
+        UiStatus.history = new UiStatus.History[UiStatus.HISTORY_N];
+        for (int i = 1; i <= 20; i++)
+        {
+            var image = new GameObject("Image").transform;
+            image.SetParent(new GameObject("History" + i).transform, false);
+            foreach (string name in new[] { "Image1", "Image2", "Image3", "Text2", "Text3" })
+            {
+                var part = new GameObject(name);
+                part.transform.SetParent(image, false);
+                if (name == "Image1") part.AddComponent<Image>(); else if (name == "Image3") part.AddComponent<RawImage>(); else part.AddComponent<Text>();
+            }
+        }
+        var history = new GameObject("HistoryData").AddComponent<HistoryData>();
+        history.setScreenDraw();
+
+        UiStatus.history[0].zugara = 1;
+        history.setScreenDraw();
+
+        Assert.NotNull(GameObject.Find("History1/Image/Image1"));
+    }
+
+    [Fact]
     public void StatisticsShowPlayTimeBeyondADayInHours()
     {
         EngineLoop.Reset();
