@@ -166,7 +166,7 @@ public class HoryudamaManager : SingletonMonoBehaviour<HoryudamaManager>
 			// サブ通常変動
 			if (HasTougai) {
 				// 東側
-				return "D" + Convert.ToString(horyuNo * 4 + HORYU_ADD_COOLDOWN_FRAMES, HORYU_ADD_COOLDOWN_FRAMES).ToUpper().PadLeft(2, '0') + "1";
+				return "D" + Convert.ToString(horyuNo * 4 + 16, 16).ToUpper().PadLeft(2, '0') + "1";
 			} else {
 				// 西側
 				return "D441";
@@ -179,7 +179,7 @@ public class HoryudamaManager : SingletonMonoBehaviour<HoryudamaManager>
 			if (HasTougai) {
 				// Radix 16. For example, horyuNo 2 gives 2*4+17=25, which is "19", so the command
 				// is "D19".
-				text = "D" + Convert.ToString(horyuNo * 4 + 17, HORYU_ADD_COOLDOWN_FRAMES).ToUpper().PadLeft(2, '0');
+				text = "D" + Convert.ToString(horyuNo * 4 + 17, 16).ToUpper().PadLeft(2, '0');
 			} else {
 				text = "D45";
 			}
