@@ -447,10 +447,8 @@ public class ZugaraBase : MonoBehaviour
 		this.sprEye1.gameObject.SetActive(false);
 		this.sprForeEffect.gameObject.SetActive(false);
 		this.sprOverWrapped.gameObject.SetActive(false);
-		Transform transform = this.sprForeEffect.transform;
-		transform.localPosition = Util.SetX(transform.localPosition, 0f);
-		Transform transform2 = this.sprForeEffect.transform;
-		transform2.localPosition = Util.SetY(transform2.localPosition, 0f);
+		this.sprForeEffect.transform.localPosition = Util.SetX(this.sprForeEffect.transform.localPosition, 0f);
+		this.sprForeEffect.transform.localPosition = Util.SetY(this.sprForeEffect.transform.localPosition, 0f);
 		// Setting ClipFps to 0 before each Play makes every clip run at its authored rate; the
 		// doubling further down relies on that reset. The guess that 0 means "use the clip's own
 		// rate" comes from how the doubling depends on it.
@@ -473,18 +471,15 @@ public class ZugaraBase : MonoBehaviour
 			// Only TAKO gets the ink effect, offset to the left of the body.
 			if (this.number == (int)ZugaraBase.eZUGARA.TAKO)
 			{
-				Transform transform4 = this.sprForeEffect.transform;
-				transform4.localPosition = Util.SetX(transform4.localPosition, -90f);
-				Transform transform5 = this.sprForeEffect.transform;
-				transform5.localPosition = Util.SetY(transform5.localPosition, 15f);
+				this.sprForeEffect.transform.localPosition = Util.SetX(this.sprForeEffect.transform.localPosition, -90f);
+				this.sprForeEffect.transform.localPosition = Util.SetY(this.sprForeEffect.transform.localPosition, 15f);
 				this.sprForeEffect.gameObject.SetActive(true);
 				this.animForeEffect.Play("z_taiki_tak_sumi_eff");
 			}
 			break;
 		case ZugaraBase.eSTATUS.SHIBUKI:
 			this.animBody.Play("taiki_" + this.number);
-			Transform transform3 = this.sprForeEffect.transform;
-			transform3.localPosition = Util.SetY(transform3.localPosition, -15f);
+			this.sprForeEffect.transform.localPosition = Util.SetY(this.sprForeEffect.transform.localPosition, -15f);
 			this.sprForeEffect.gameObject.SetActive(true);
 			this.animForeEffect.Play("z_namisuberi_eff01");
 			break;
@@ -503,10 +498,8 @@ public class ZugaraBase : MonoBehaviour
 			this.animOverWrapped.Play("funbari_" + this.number);
 			if (newStatus == ZugaraBase.eSTATUS.BRAKE)
 			{
-				Transform transform6 = this.sprForeEffect.transform;
-				transform6.localPosition = Util.SetY(transform6.localPosition, -15f);
-				Transform transform7 = this.sprForeEffect.transform;
-				transform7.localPosition = Util.SetX(transform7.localPosition, 30f);
+				this.sprForeEffect.transform.localPosition = Util.SetY(this.sprForeEffect.transform.localPosition, -15f);
+				this.sprForeEffect.transform.localPosition = Util.SetX(this.sprForeEffect.transform.localPosition, 30f);
 				this.sprForeEffect.gameObject.SetActive(true);
 				this.animForeEffect.Play("z_all_brake_eff");
 			}
@@ -544,8 +537,7 @@ public class ZugaraBase : MonoBehaviour
 
 	private void StartSumishibuki()
 	{
-		var transform = this.sprSumishibukiEffect.transform;
-		transform.localPosition = Util.SetY(transform.localPosition, -15f);
+		this.sprSumishibukiEffect.transform.localPosition = Util.SetY(this.sprSumishibukiEffect.transform.localPosition, -15f);
 		this.sprSumishibukiEffect.gameObject.SetActive(true);
 		this.animSumishibukiEffect.Play("z_R_JM_002_eff_sumisibuki");
 		this.animSumishibukiEffect.PlayFromFrame(0);
