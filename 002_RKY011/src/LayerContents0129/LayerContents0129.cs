@@ -125,14 +125,12 @@ namespace LayerContents0129
 			if (this.commandActions.ContainsKey(cmd.command)) {
 				if (this.sound != null)
 				{
-					var caseTmp = this.sound;
-					SoundManager.Play(((SoundId)caseTmp));
+					SoundManager.Play((SoundId)this.sound);
 				}
 
 				if (this.voice != null)
 				{
-					var caseTmp = this.voice;
-					SoundManager.Play(((SoundId)caseTmp));
+					SoundManager.Play((SoundId)this.voice);
 				}
 
 				this.layerContents.Play();
