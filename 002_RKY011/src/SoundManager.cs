@@ -50,7 +50,7 @@ public class SoundManager : SingletonMonoBehaviour<SoundManager> {
 			instance.audios[(int)eid] = instance.gameObject.AddComponent<CriAtomSource>();
 
 			//BGMアセットは、ループ再生指定。
-			if((int)eid == 0){
+			if(eid == SoundChannelId.BGM){
 				// Channel 0 is treated as BGM here and in Play; it loops until stopped or
 				// replaced.
 				instance.audios[(int)eid].loop = true;
@@ -331,7 +331,7 @@ public class SoundManager : SingletonMonoBehaviour<SoundManager> {
 		instance.lastPlayedSoundId[channelId] = id;
 
 		//BGMなら、再生中の音を止める。
-		if((int)channelId == 0){
+		if(channelId == SoundChannelId.BGM){
 			// The looping BGM source is stopped first so the new cue replaces it.
 			instance.audios[(int)channelId].Stop();
 		}
@@ -449,7 +449,7 @@ public class SoundManager : SingletonMonoBehaviour<SoundManager> {
 			// never reaches 0.
 			float progress = (float)i / (float)duration;
 
-				instance.audios[0].volume = 1.0f - progress;
+				instance.audios[(int)SoundChannelId.BGM].volume = 1.0f - progress;
 				yield return instance.StartCoroutine(Util.WaitForFrames(1));
 		}
 	}
