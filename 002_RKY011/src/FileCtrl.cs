@@ -142,12 +142,12 @@ public class FileCtrl : MonoBehaviour
 				
 				// The counts of 20 history entries and 300 balance entries must equal those read
 				// back in loadData.
-				for(int i=0;i<20;i++)
+				for(int i=0;i<UiStatus.HISTORY_N;i++)
 				{
 					f1.Serialize(fs1,UiStatus.historyCopy[i]);
 				}
 				
-				for(int i=0;i<300;i++)
+				for(int i=0;i<UiStatus.BALANCE_ARRAY_N;i++)
 				{
 					f1.Serialize(fs1,UiStatus.balanceArrayCopy[i]);
 				}
@@ -188,12 +188,12 @@ public class FileCtrl : MonoBehaviour
 					UiStatus.basisData = (UiStatus.BasisData)f1.Deserialize(fs1);
 					UiStatus.balancePayment = (UiStatus.BalancePayment)f1.Deserialize(fs1);
 	
-					for(int i=0;i<20;i++)
+					for(int i=0;i<UiStatus.HISTORY_N;i++)
 					{
 						UiStatus.history[i] = (UiStatus.History)f1.Deserialize(fs1);
 					}
 	
-					for(int i=0;i<300;i++)
+					for(int i=0;i<UiStatus.BALANCE_ARRAY_N;i++)
 					{
 						UiStatus.balanceArray[i] = (UiStatus.BalanceArray)f1.Deserialize(fs1);
 					}
@@ -329,7 +329,7 @@ public class FileCtrl : MonoBehaviour
 				UiStatus.myScore[0].haveBalls = (int)in_balls;
 				UiStatus.myScore[0].hitsCount = (int)in_hitsCount;
 				// All 100 entries are always written, so loadMyScore can read exactly 100 back.
-				for(int i=0;i<100;i++)
+				for(int i=0;i<UiStatus.MYSCORE_N;i++)
 				{
 					f1.Serialize(fs1,UiStatus.myScore[i]);
 				}
@@ -357,7 +357,7 @@ public class FileCtrl : MonoBehaviour
 			try
 			{
 				BinaryFormatter f1 = new BinaryFormatter();
-				for(int i=0;i<100;i++)
+				for(int i=0;i<UiStatus.MYSCORE_N;i++)
 				{
 					UiStatus.myScore[i] = (UiStatus.MyScore)f1.Deserialize(fs1);
 				}
@@ -404,7 +404,7 @@ public class FileCtrl : MonoBehaviour
 				UiStatus.myScore[0].dateTime = System.DateTime.Now;
 				UiStatus.myScore[0].haveBalls = (int)in_balls;
 				UiStatus.myScore[0].hitsCount = (int)in_hitsCount;
-				for(int i=0;i<100;i++)
+				for(int i=0;i<UiStatus.MYSCORE_N;i++)
 				{
 					f1.Serialize(fs1,UiStatus.myScore[i]);
 				}
@@ -432,7 +432,7 @@ public class FileCtrl : MonoBehaviour
 			try
 			{
 				BinaryFormatter f1 = new BinaryFormatter();
-				for(int i=0;i<100;i++)
+				for(int i=0;i<UiStatus.MYSCORE_N;i++)
 				{
 					UiStatus.myScore[i] = (UiStatus.MyScore)f1.Deserialize(fs1);
 				}

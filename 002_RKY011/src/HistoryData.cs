@@ -28,7 +28,7 @@ public class HistoryData : MonoBehaviour {
 		
 		// Always fills 20 rows named History1 to History20, so history must have at least 20
 		// entries.
-		for(int i=0 ; i<20 ; i++){
+		for(int i=0 ; i<UiStatus.HISTORY_N ; i++){
 			
 			// 大当たり（確変 or 通常）
 			Transform parent = GameObject.Find("History" + (i+1) + "/Image").transform;

@@ -319,7 +319,7 @@ public class Simulator : MonoBehaviour {
 	public void setBalanceArray( int type, int time, int haveBalls, int balance )
 	{
 		// Fills the first empty slot (type < 0). Once all 300 are used, new entries are dropped.
-		for ( int i = 0; i < 300; i++ ){
+		for ( int i = 0; i < UiStatus.BALANCE_ARRAY_N; i++ ){
 			if ( UiStatus.balanceArray[i].type < 0 ){
 				UiStatus.balanceArray[i].type      = type;
 				UiStatus.balanceArray[i].time      = time;

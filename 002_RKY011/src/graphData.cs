@@ -48,7 +48,7 @@ public class graphData : MonoBehaviour
         // Counts leading entries until the first one with a negative type, which ends the history;
         // at most 300 entries are scanned, so balanceArray must hold at least 300 unless a
         // terminator comes earlier.
-        for (; arrayCount < 300; arrayCount++)
+        for (; arrayCount < UiStatus.BALANCE_ARRAY_N; arrayCount++)
         {
             if (UiStatus.balanceArray[arrayCount].type < 0)
             {
