@@ -237,11 +237,11 @@ public class LayerContents0017 : MonoBehaviour
         {
             if (isIn)
             {
-                BlackFilter.color = new Color(0f, 0f, 0f, 0.5f * i / 25f);
+                BlackFilter.color = new Color(0f, 0f, 0f, 0.5f * i / FADE_DURATION);
             }
             else
             {
-                BlackFilter.color = new Color(0f, 0f, 0f, 0.5f * (FADE_DURATION - i) / 25f);
+                BlackFilter.color = new Color(0f, 0f, 0f, 0.5f * (FADE_DURATION - i) / FADE_DURATION);
             }
             yield return StartCoroutine(Util.WaitForFrames(1));
         }
