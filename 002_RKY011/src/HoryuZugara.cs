@@ -76,24 +76,24 @@ public class HoryuZugara : MonoBehaviour
 	/// </summary>
 	private int CheckKey()
 	{
-		int num = 0;
+		int keys = 0;
 		if (Input.GetKeyDown(KeyCode.LeftArrow))
 		{
-			num |= 1;
+			keys |= 1;
 		}
 		if (Input.GetKeyDown(KeyCode.RightArrow))
 		{
-			num |= 2;
+			keys |= 2;
 		}
 		if (Input.GetKeyDown(KeyCode.DownArrow))
 		{
-			num |= 4;
+			keys |= 4;
 		}
 		if (Input.GetKeyDown(KeyCode.UpArrow))
 		{
-			num |= 8;
+			keys |= 8;
 		}
-		return num;
+		return keys;
 	}
 
 	public void SetSortingOrder(int order)
@@ -131,37 +131,37 @@ public class HoryuZugara : MonoBehaviour
 	/// </summary>
 	private string GetAnimName(HoryuZugara.eSTATUS stat, HoryuZugara.eZUGARA zugara)
 	{
-		string text = "obj_horyu_taiki_";
+		string prefix = "obj_horyu_taiki_";
 		if (stat == eSTATUS.登場)
 		{
-			text = "obj_horyu_toujo_";
+			prefix = "obj_horyu_toujo_";
 		}
 		if (stat == eSTATUS.待機)
 		{
-			text = "obj_horyu_taiki_";
+			prefix = "obj_horyu_taiki_";
 		}
 		switch (zugara)
 		{
 		case eZUGARA.白:
-			return text + "nml";
+			return prefix + "nml";
 		case eZUGARA.青:
-			return text + "blu";
+			return prefix + "blu";
 		case eZUGARA.黄:
-			return text + "yel";
+			return prefix + "yel";
 		case eZUGARA.緑:
-			return text + "grn";
+			return prefix + "grn";
 		case eZUGARA.赤:
-			return text + "red";
+			return prefix + "red";
 		case eZUGARA.魚:
-			return text + "gyo";
+			return prefix + "gyo";
 		case eZUGARA.点滅:
-			return text + "ten";
+			return prefix + "ten";
 		case eZUGARA.クジラブリー:
-			return text + "lov";
+			return prefix + "lov";
 		case eZUGARA.小太鼓:
 			return "obj_horyu_taiko";
 		default:
-			return text + "nml";
+			return prefix + "nml";
 		}
 	}
 
@@ -171,25 +171,25 @@ public class HoryuZugara : MonoBehaviour
 	/// </summary>
 	private string GetEffectName(eZUGARA zugara)
 	{
-		string obj = "eff_flower_";
+		string prefix = "eff_flower_";
 		switch (zugara)
 		{
 		case eZUGARA.白:
 			return string.Empty;
 		case eZUGARA.青:
-			return obj + "blu";
+			return prefix + "blu";
 		case eZUGARA.黄:
-			return obj + "yel";
+			return prefix + "yel";
 		case eZUGARA.緑:
-			return obj + "grn";
+			return prefix + "grn";
 		case eZUGARA.赤:
-			return obj + "red";
+			return prefix + "red";
 		case eZUGARA.魚:
-			return obj + "gyo";
+			return prefix + "gyo";
 		case eZUGARA.点滅:
 			return string.Empty;
 		case eZUGARA.クジラブリー:
-			return obj + "lov";
+			return prefix + "lov";
 		case eZUGARA.小太鼓:
 			return string.Empty;
 		default:

@@ -122,12 +122,12 @@ public class ZugaraBase : MonoBehaviour
 	{
 		// Skips reassigning seven sprite colours when the quantised alpha has not changed since
 		// the last frame.
-		float num = this.Quantize(this.alpha);
-		if (this.alphaColor.a == num)
+		float quantized = this.Quantize(this.alpha);
+		if (this.alphaColor.a == quantized)
 		{
 			return;
 		}
-		this.alphaColor = new Color(1f, 1f, 1f, num);
+		this.alphaColor = new Color(1f, 1f, 1f, quantized);
 		this.sprBody.color = this.alphaColor;
 		this.sprNumber.color = this.alphaColor;
 		this.sprEye0.color = this.alphaColor;
@@ -258,9 +258,9 @@ public class ZugaraBase : MonoBehaviour
 				this.db1.text = string.Empty + this.animBody.CurrentFrame;
 			}
 		}
-		int num = this.CheckKey();
+		int keys = this.CheckKey();
 		// A value of 0, or several keys together such as 3, matches no case and does nothing.
-		switch (num)
+		switch (keys)
 		{
 		case 1:
 			// Cycles through the symbol kinds and skips NONE. On the upward path, incrementing
@@ -305,24 +305,24 @@ public class ZugaraBase : MonoBehaviour
 
 	private int CheckKey()
 	{
-		int num = 0;
+		int keys = 0;
 		if (Input.GetKeyDown(KeyCode.LeftArrow))
 		{
-			num |= 1;
+			keys |= 1;
 		}
 		if (Input.GetKeyDown(KeyCode.RightArrow))
 		{
-			num |= 2;
+			keys |= 2;
 		}
 		if (Input.GetKeyDown(KeyCode.DownArrow))
 		{
-			num |= 4;
+			keys |= 4;
 		}
 		if (Input.GetKeyDown(KeyCode.UpArrow))
 		{
-			num |= 8;
+			keys |= 8;
 		}
-		return num;
+		return keys;
 	}
 
 	/// <summary>
