@@ -173,29 +173,29 @@ public class HoryudamaManager : SingletonMonoBehaviour<HoryudamaManager>
 			}
 		} else {
 			// サブ当たり変動
-			string text = string.Empty;
+			string prefix = string.Empty;
 
 			// モード移行の取得コマンドと重なっても嫌なので東西で場所を分ける
 			if (HasTougai) {
 				// Radix 16. For example, horyuNo 2 gives 2*4+17=25, which is "19", so the command
 				// is "D19".
-				text = "D" + Convert.ToString(horyuNo * 4 + 17, 16).ToUpper().PadLeft(2, '0');
+				prefix = "D" + Convert.ToString(horyuNo * 4 + 17, 16).ToUpper().PadLeft(2, '0');
 			} else {
-				text = "D45";
+				prefix = "D45";
 			}
 
 			// Branch order matters: the appare flag wins over 特定16R, which wins over super reach.
 			// Because 16R is caught earlier, the later branch matches only 特定2R.
 			if (data.lotteryResult.isAppareGyogun) {
-				return text + "6";
+				return prefix + "6";
 			} else if (data.lotteryResult.tourakuGroup == LotteryResultTourakuGroup.特定大当り16R) {
-				return text + "7";
+				return prefix + "7";
 			} else if (data.lotteryResult.IsSuperReach) {
-				return text + "4";
+				return prefix + "4";
 			} else if (data.lotteryResult.tourakuGroup == LotteryResultTourakuGroup.特定大当り16R || data.lotteryResult.tourakuGroup == LotteryResultTourakuGroup.特定大当り2R) {
-				return text + "3";
+				return prefix + "3";
 			} else {
-				return text + "2";
+				return prefix + "2";
 			}
 		}
 	}
