@@ -111,44 +111,44 @@ public class LayerContents0017 : MonoBehaviour
             case "3":
                 // Keys 1 to 3 map to slots 0 to 2. A value of 1 to 5 sets the part type and a
                 // value of A to F sets the colour, so each one needs its own command.
-                int num2 = int.Parse(key) - 1;
+                int slot = int.Parse(key) - 1;
                 switch (value)
                 {
                 case "1":
-                    partTypes[num2] = PartType.川;
+                    partTypes[slot] = PartType.川;
                     break;
                 case "2":
-                    partTypes[num2] = PartType.花;
+                    partTypes[slot] = PartType.花;
                     break;
                 case "3":
-                    partTypes[num2] = PartType.山;
+                    partTypes[slot] = PartType.山;
                     break;
                 case "4":
-                    partTypes[num2] = PartType.月;
+                    partTypes[slot] = PartType.月;
                     break;
                 case "5":
-                    partTypes[num2] = PartType.紅葉;
+                    partTypes[slot] = PartType.紅葉;
                     break;
                 }
                 switch (value)
                 {
                 case "A":
-                    partColors[num2] = PartColor.青;
+                    partColors[slot] = PartColor.青;
                     break;
                 case "B":
-                    partColors[num2] = PartColor.黄;
+                    partColors[slot] = PartColor.黄;
                     break;
                 case "C":
-                    partColors[num2] = PartColor.緑;
+                    partColors[slot] = PartColor.緑;
                     break;
                 case "D":
-                    partColors[num2] = PartColor.赤;
+                    partColors[slot] = PartColor.赤;
                     break;
                 case "E":
-                    partColors[num2] = PartColor.虹;
+                    partColors[slot] = PartColor.虹;
                     break;
                 case "F":
-                    partColors[num2] = PartColor.虹_先読み;
+                    partColors[slot] = PartColor.虹_先読み;
                     break;
                 }
                 break;
