@@ -342,11 +342,10 @@ public class LotteryResult
 			}
 		}
 
-		string text = this.hendouBaseCommand;
 		// A speed digit of 6 or more plus the offset becomes two digits, which makes the command
 		// one character longer.
-		int targetHendouSpeed = int.Parse(text.Substring(1, 1)) + hendouCommandOffset;
-		return "C" + targetHendouSpeed + "" + text.Substring(2, 2);
+		int targetHendouSpeed = int.Parse(this.hendouBaseCommand.Substring(1, 1)) + hendouCommandOffset;
+		return "C" + targetHendouSpeed + "" + this.hendouBaseCommand.Substring(2, 2);
 	}
 
 	public HendouBaseTime HendouBaseTime {
