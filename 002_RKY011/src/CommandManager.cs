@@ -127,7 +127,7 @@ public class CommandManager : SingletonMonoBehaviour<CommandManager>
     private static IEnumerator ProcessCommand (Command command)
     {
         CommandDefine.Param param = null;
-        foreach (var sheet in ((CommandDefine)SingletonMonoBehaviour<DefineManager>.instance.commandDefine).sheets)
+        foreach (var sheet in SingletonMonoBehaviour<DefineManager>.instance.commandDefine.sheets)
         {
             // SingleOrDefault throws if one sheet has two rows with the same command.
             param = sheet.list.SingleOrDefault (p => p.command == command.command);

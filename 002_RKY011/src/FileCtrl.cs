@@ -326,8 +326,8 @@ public class FileCtrl : MonoBehaviour
 					UiStatus.myScore[i] = UiStatus.myScore[i-1];
 				}
 				UiStatus.myScore[0].dateTime = System.DateTime.Now;
-				UiStatus.myScore[0].haveBalls = (int)in_balls;
-				UiStatus.myScore[0].hitsCount = (int)in_hitsCount;
+				UiStatus.myScore[0].haveBalls = in_balls;
+				UiStatus.myScore[0].hitsCount = in_hitsCount;
 				// All 100 entries are always written, so loadMyScore can read exactly 100 back.
 				for(int i=0;i<UiStatus.MYSCORE_N;i++)
 				{
@@ -402,8 +402,8 @@ public class FileCtrl : MonoBehaviour
 					UiStatus.myScore[i] = UiStatus.myScore[i-1];
 				}
 				UiStatus.myScore[0].dateTime = System.DateTime.Now;
-				UiStatus.myScore[0].haveBalls = (int)in_balls;
-				UiStatus.myScore[0].hitsCount = (int)in_hitsCount;
+				UiStatus.myScore[0].haveBalls = in_balls;
+				UiStatus.myScore[0].hitsCount = in_hitsCount;
 				for(int i=0;i<UiStatus.MYSCORE_N;i++)
 				{
 					f1.Serialize(fs1,UiStatus.myScore[i]);

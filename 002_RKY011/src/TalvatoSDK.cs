@@ -274,7 +274,7 @@ public class TalvatoSDK : MonoBehaviour {
 				int i=0;
 				foreach (var mission in this.missionList) {
 					var missItem = new UiStatus.MissionItem();
-					missItem.id = (int)mission.msid;
+					missItem.id = mission.msid;
 					// Every item is given date 0 and clear set to true; the parsed when value is
 					// not used.
 					missItem.date = 0;

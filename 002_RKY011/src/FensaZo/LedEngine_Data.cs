@@ -289,17 +289,17 @@ namespace FensaZo
 							//id
 							if(wSprites[LedDefs.PORT_DATA[id, 3]] != null) {
 								wSprites[LedDefs.PORT_DATA[id, 3]].color = new UnityEngine.Color(
-									(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
-									(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
-									(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
+									this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
+									this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
+									this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
 								);
 								preWC[LedDefs.PORT_DATA[id, 3]] = LedDefs.LAMP_DATA[lamp_index][phase, 0];
 
 								if(wAddSprites[LedDefs.PORT_DATA[id, 3]] != null) {
 									wAddSprites[LedDefs.PORT_DATA[id, 3]].color = new UnityEngine.Color(
-										(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
-										(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
-										(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
+										this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
+										this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
+										this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
 									);
 									preWAddC[LedDefs.PORT_DATA[id, 3]] = LedDefs.LAMP_DATA[lamp_index][phase, 0];
 								}
@@ -313,9 +313,9 @@ namespace FensaZo
 							if((bSprites[LedDefs.PORT_DATA[id, 3]] != null) || (bAAddSprites[LedDefs.PORT_DATA[id, 3]] != null)) {
 								if(bSprites[LedDefs.PORT_DATA[id, 3]] != null) {
 									bSprites[LedDefs.PORT_DATA[id, 3]].color = new UnityEngine.Color(
-										(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
-										(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
-										(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
+										this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
+										this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
+										this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
 									);
 									preBC[LedDefs.PORT_DATA[id, 3]] = LedDefs.LAMP_DATA[lamp_index][phase, 0];
 								}
@@ -323,23 +323,23 @@ namespace FensaZo
 								if(bAlphaSprites[LedDefs.PORT_DATA[id, 3]] != null) {
 									bAlphaSprites[LedDefs.PORT_DATA[id, 3]].color = new UnityEngine.Color(
 										1f, 1f, 1f, 
-										(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
+										this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
 									);
 									preBAlpha[LedDefs.PORT_DATA[id, 3]] = LedDefs.LAMP_DATA[lamp_index][phase, 0];
 
 									if(bAAddSprites[LedDefs.PORT_DATA[id, 3]] != null) {
 										bAAddSprites[LedDefs.PORT_DATA[id, 3]].color = new UnityEngine.Color(
-											(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
-											(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
-											(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
+											this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
+											this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
+											this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
 										);
 										preBAC[LedDefs.PORT_DATA[id, 3]] = LedDefs.LAMP_DATA[lamp_index][phase, 0];
 
 										if(bBAddSprites[LedDefs.PORT_DATA[id, 3]] != null) {
 											bBAddSprites[LedDefs.PORT_DATA[id, 3]].color = new UnityEngine.Color(
-												(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
-												(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
-												(float)this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
+												this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
+												this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]],
+												this.tbl[LedDefs.LAMP_DATA[lamp_index][phase, 0]]
 											);
 											preBBC[LedDefs.PORT_DATA[id, 3]] = LedDefs.LAMP_DATA[lamp_index][phase, 0];
 										}

@@ -143,7 +143,7 @@ namespace LayerContents0115
 
 			// 50 * (4 - 1) = 150 frames, timed so the low-speed clip starts once PlayChusoku has
 			// made its third play.
-			yield return StartCoroutine(Util.WaitForFrames((int)(50 * (4 - 1))));
+			yield return StartCoroutine(Util.WaitForFrames(50 * (4 - 1)));
 
 			// PlayTeisoku replays whatever clip movieHiki holds at 0 and 160 frames; by the second
 			// play that is the clip loaded just below.
@@ -191,11 +191,11 @@ namespace LayerContents0115
 
 			if (SingletonMonoBehaviour<LotteryManager>.instance.currentLotteryResult.IsAtari)
 			{
-				yield return StartCoroutine(Util.WaitForFrames((int)(200 * 1 - whiteFadeDuration * 2)));
+				yield return StartCoroutine(Util.WaitForFrames(200 * 1 - whiteFadeDuration * 2));
 			}
 			else
 			{
-				yield return StartCoroutine(Util.WaitForFrames((int)(100 * 1 - whiteFadeDuration * 2)));
+				yield return StartCoroutine(Util.WaitForFrames(100 * 1 - whiteFadeDuration * 2));
 			}
 
 			yield return StartCoroutine(Util.Lerp(0f, 1f, whiteFadeDuration, (alpha_) =>
@@ -241,7 +241,7 @@ namespace LayerContents0115
 			movieHiki.SetMovie(ID, "桜吹雪_戻り", CriManaPlayer.SetMode.Viewer);
 			movieHiki.Prepare();
 
-			yield return StartCoroutine(Util.WaitForFrames((int)(16 * 1)));
+			yield return StartCoroutine(Util.WaitForFrames(16 * 1));
 			movieHiki.Play();
 		}
 	}

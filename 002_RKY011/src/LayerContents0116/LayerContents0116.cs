@@ -62,11 +62,11 @@ namespace LayerContents0116
 
 			// Telop shows for 150 frames, then fades over 25 while the first-half reach BGM
 			// starts; the butterfly follows 250 frames later.
-			yield return StartCoroutine(Util.WaitForFrames((int)(50 * 3)));
+			yield return StartCoroutine(Util.WaitForFrames(50 * 3));
 			movieTelop.FadeOut(25);
 			SoundManager.PlayReachBGM(SoundId.SE_横笛リーチ音_前半_ジャパン_);
 
-			yield return StartCoroutine(Util.WaitForFrames((int)(50 * 5)));
+			yield return StartCoroutine(Util.WaitForFrames(50 * 5));
 
 			movieEffect.Play();
 			SoundManager.Play(SoundId.SE_横笛開始音2_ジャパン_横笛リーチ_);
