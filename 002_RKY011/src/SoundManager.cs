@@ -337,7 +337,7 @@ public class SoundManager : SingletonMonoBehaviour<SoundManager> {
 		}
 
 		//フェードアウトコルーチンを止める。
-		if((int)channelId == 0){
+		if(channelId == SoundChannelId.BGM){
 			instance.StopCoroutine("InnerFadeOutBGM");
 		}
 
