@@ -147,7 +147,7 @@ namespace SubLotteryMap
 			HoryuCountTokuzu2 = cp;
 			// Slot numbers follow the total, so the new entry is written at
 			// HoryuInfo[HoryuCountAll], which must stay within 1 to 8.
-			HoryuCountAll = (uint)HoryuCountTokuzu1 + HoryuCountTokuzu2;
+			HoryuCountAll = HoryuCountTokuzu1 + HoryuCountTokuzu2;
 
 			if (HoryuCountAll == 0)
 			{
@@ -185,8 +185,7 @@ namespace SubLotteryMap
 		/// <returns>取消時に使用</returns>
 		public string TogaiHoryuState()
 		{
-			string cp_com = "";
-			return cp_com;
+			return "";
 		}
 		/// <summary>
 		/// 特図予告演出ステート（４種）取消
@@ -244,7 +243,7 @@ namespace SubLotteryMap
 			{
 				HoryuCountTokuzu2--;
 			}
-			HoryuCountAll = (uint)HoryuCountTokuzu1 + HoryuCountTokuzu2;
+			HoryuCountAll = HoryuCountTokuzu1 + HoryuCountTokuzu2;
 
 			// Rebuilds the count byte with each nibble as count plus one, e.g. tokuzu1 2 and
 			// tokuzu2 0 gives "D013".

@@ -34,12 +34,9 @@ namespace SubLotteryMap
           break;
       }
       object obj = this.indextable[(int) index, num];
-      string str = "";
-      if (obj != null)
-        str = ((MasterClass) obj).Lottery(data);
       if (obj == null)
         return "";
-      return str;
+      return ((MasterClass) obj).Lottery(data);
     }
 
     /// <summary>
