@@ -604,7 +604,7 @@ namespace SubLotteryMap
             else
                 winN81 = true;
 
-            int zero = 0;
+            int wins = 0;
             // The three warm-up threads share one data manager, so the list is changed under a lock.
             lock (data.HoryuChange)
             {
@@ -613,14 +613,14 @@ namespace SubLotteryMap
             for (int loop = 0; loop < data.HoryuChange.Count; loop++)
             {
                 if ((bool)data.HoryuChange[loop])
-                    zero++;
+                    wins++;
             }
             }
 
-            if (8 < zero)
-                zero = 8;
+            if (8 < wins)
+                wins = 8;
 
-            data.SubLotteryArray[399] = 1400 + zero;
+            data.SubLotteryArray[399] = 1400 + wins;
 
             int type = 1409;
             if (state == mainstate.low)
