@@ -29,7 +29,7 @@ namespace SubLotteryMap
         public const int RowCount = 1368;
 
         /// <summary>
-        /// LotBeforeSendZugaraCmd (SubFunction.cs:970), continued from h_jap_lot_before_send_zugara_cmd_ini_com at row 636: rows 679-841.
+        /// LotBeforeSendZugaraCmd, continued from h_jap_lot_before_send_zugara_cmd_ini_com at row 636: rows 679-841.
         /// </summary>
         public h_com_ending_gold_gyogun_com h_com_ending_gold_gyogun_com_obj;
         public h_com_gyogun_uranai_com h_com_gyogun_uranai_com_obj;
@@ -487,7 +487,7 @@ namespace SubLotteryMap
         public h_jap_ykk_hukugou_group_b_settings1_high h_jap_ykk_hukugou_group_b_settings1_high_obj;
 
         /// <summary>
-        /// LotZugaraBarakeme (SubFunction.cs:1038), rows 843-975: rows 844-975.
+        /// LotZugaraBarakeme, rows 843-975: rows 844-975.
         /// </summary>
         public h_jap_sakuranbu_zug_kakutei_zug_for_aranami_single_kaku_com h_jap_sakuranbu_zug_kakutei_zug_for_aranami_single_kaku_com_obj;
         public h_jap_sakuranbu_zug_kakutei_zug_for_aranami_single_tujo_com h_jap_sakuranbu_zug_kakutei_zug_for_aranami_single_tujo_com_obj;
@@ -649,7 +649,7 @@ namespace SubLotteryMap
         public h_jap_sakuranbu_deme_supersakuranbu_tenpai2before_without_premium_high h_jap_sakuranbu_deme_supersakuranbu_tenpai2before_without_premium_high_obj;
 
         /// <summary>
-        /// LotYokoku (SubFunction.cs:979), rows 977-1061: rows 978-1061.
+        /// LotYokoku, rows 977-1061: rows 978-1061.
         /// </summary>
         public h_jap_ykk_hukugou_group_c_settings1_low h_jap_ykk_hukugou_group_c_settings1_low_obj;
         public h_jap_ykk_hukugou_group_c_settings1_jitan h_jap_ykk_hukugou_group_c_settings1_jitan_obj;
@@ -878,7 +878,7 @@ namespace SubLotteryMap
         public h_jap_ykk_makimono_tujo_high h_jap_ykk_makimono_tujo_high_obj;
 
         /// <summary>
-        /// LotBulkYokoku (SubFunction.cs:988), rows 1063-1274: rows 1064-1262.
+        /// LotBulkYokoku, rows 1063-1274: rows 1064-1262.
         /// </summary>
         public h_jap_ykk_zug_start_tujo_low h_jap_ykk_zug_start_tujo_low_obj;
         public h_jap_ykk_zug_start_tujo_jitan h_jap_ykk_zug_start_tujo_jitan_obj;
@@ -1217,13 +1217,13 @@ namespace SubLotteryMap
         public h_jap_send_cmd_tanzaku_giji_com h_jap_send_cmd_tanzaku_giji_com_obj;
 
         /// <summary>
-        /// LotCommonButton (SubFunction.cs:997), rows 1276-1278: rows 1277-1278.
+        /// LotCommonButton, rows 1276-1278: rows 1277-1278.
         /// </summary>
         public h_jap_send_cmd_button_awa_gyogun_com h_jap_send_cmd_button_awa_gyogun_com_obj;
         public h_jap_send_cmd_button_awa_gyogun_aranami_com h_jap_send_cmd_button_awa_gyogun_aranami_com_obj;
 
         /// <summary>
-        /// LotBrakeActionFinal (SubFunction.cs:1029), rows 1280-1282: rows 1281-1282.
+        /// LotBrakeActionFinal, rows 1280-1282: rows 1281-1282.
         /// </summary>
         public h_jap_ykk_brake_act_button_low h_jap_ykk_brake_act_button_low_obj;
         public h_jap_ykk_brake_act_button_jitan h_jap_ykk_brake_act_button_jitan_obj;
@@ -1231,7 +1231,7 @@ namespace SubLotteryMap
         public h_com_send_cmd_brake_act_button_com h_com_send_cmd_brake_act_button_com_obj;
 
         /// <summary>
-        /// LotOugiFurimonoSashikae (SubFunction.cs:1006), rows 1288-1298: rows 1289-1298.
+        /// LotOugiFurimonoSashikae, rows 1288-1298: rows 1289-1298.
         /// </summary>
         public h_jap_ykk_ougi_button_yuukou_judge_low h_jap_ykk_ougi_button_yuukou_judge_low_obj;
         public h_jap_ykk_ougi_button_yuukou_judge_jitan h_jap_ykk_ougi_button_yuukou_judge_jitan_obj;
@@ -1259,7 +1259,7 @@ namespace SubLotteryMap
         public h_jap_send_cmd_furimono_com h_jap_send_cmd_furimono_com_obj;
 
         /// <summary>
-        /// LotSendCmdAtTopZugStop, first loop (SubFunction.cs:1015), rows 1300-1326: rows 1301-1325.
+        /// LotSendCmdAtTopZugStop, first loop, rows 1300-1326: rows 1301-1325.
         /// </summary>
         public h_jap_send_cmd_makie_hendo_zug_stop_giji_com h_jap_send_cmd_makie_hendo_zug_stop_giji_com_obj;
         public h_jap_send_cmd_makie_hendo_zug_stop_no_tougai_com h_jap_send_cmd_makie_hendo_zug_stop_no_tougai_com_obj;
@@ -1321,7 +1321,7 @@ namespace SubLotteryMap
         public h_com_send_cmd_touch_effect_on_nml_com h_com_send_cmd_touch_effect_on_nml_com_obj;
 
         /// <summary>
-        /// LotSendCmd (SubFunction.cs:1046), rows 1353-1361: rows 1354-1361.
+        /// LotSendCmd, rows 1353-1361: rows 1354-1361.
         /// </summary>
         public h_com_send_cmd_appare_gyogun_com h_com_send_cmd_appare_gyogun_com_obj;
         public h_com_send_cmd_appare_urin_com h_com_send_cmd_appare_urin_com_obj;
@@ -1340,7 +1340,7 @@ namespace SubLotteryMap
         public h_com_init_ram_round_com h_com_init_ram_round_com_obj;
 
         /// <summary>
-        /// HaikeiChangeRTC (SubFunction.cs:1055), rows 1366-1367: rows 1366-1367.
+        /// HaikeiChangeRTC, rows 1366-1367: rows 1366-1367.
         /// </summary>
         public h_jap_ykk_haikei_change_rtc_low h_jap_ykk_haikei_change_rtc_low_obj;
         public h_jap_ykk_haikei_change_rtc_maihendo_low h_jap_ykk_haikei_change_rtc_maihendo_low_obj;
