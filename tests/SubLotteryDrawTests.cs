@@ -28,6 +28,8 @@ public class SubLotteryDrawTests
     [InlineData("h_zug_temp_yokobue_reach_chame_wakugai_double_com", 376, 374, 3, 146, 130, 162, 201)]
     [InlineData("h_zug_temp_yokobue_reach_chame_wakugai_single_c_com", 376, 374, 3, 146, 130, 162, 201)]
     [InlineData("h_zug_temp_yokobue_reach_chame_wakugai_single_lr_com", 376, 374, 3, 146, 130, 162, 201)]
+    [InlineData("h_jap_ykk_shiro_ougi_season_low", 698, 697, 1834, 698, 35, 790, 10)]
+    [InlineData("h_jap_ykk_shiro_ougi_season_jitan", 698, 697, 1932, 698, 30, 790, 16)]
     [InlineData("h_zug_wassyoi_success_teishi_zug_for_utichare_single_kaku_com", 168, 1175, 4, 134, 93, 152, 221, 160, 243, 168, 249)]
     [InlineData("s_zug_temp_urinchance_urinchame_com", 201, 121, 0, 371, 0)]
     public void MatchingKeyDrawsAndWritesTheValueSlot(string rule, int slot, params int[] keySlots)

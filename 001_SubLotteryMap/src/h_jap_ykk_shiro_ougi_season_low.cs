@@ -29,12 +29,12 @@ namespace SubLotteryMap
             switch (param[697])
             {
                 case 1834:
-                    lotteryWeightMap = this.lotteryWeightMap2;
-                    keys = this.keys2;
-                    break;
-                case 1932:
                     lotteryWeightMap = this.lotteryWeightMap1;
                     keys = this.keys1;
+                    break;
+                case 1932:
+                    lotteryWeightMap = this.lotteryWeightMap2;
+                    keys = this.keys2;
                     break;
                 default:
                     return rtnVal;
