@@ -1,15 +1,15 @@
 namespace SubLotteryMap
 {
     /// <summary>
-    /// Variant with no 374 prefix in its keys and a single weight of 500.
+    /// Variant that matches when param[374] is 4 and has a weight row of {500} for each key.
     /// </summary>
     public class h_zug_temp_yokobue_reach_chame_nowakugai_double_com : MasterClass
     {
-        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500 } };
+        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500 },new int[]{ 500 } };
         /// <summary>
-        /// These keys hold two entries, but the lookup key below is built from three.
+        /// Keys are read as {param[374], param[146], param[162]}.
         /// </summary>
-        private int[][] keys = new int[][] { new int[]{ 130, 194 },new int[]{ 130, 201 } };
+        private int[][] keys = new int[][] { new int[]{ 4, 130, 194 },new int[]{ 4, 130, 201 } };
         /// <summary>
         /// Four output rows map in order onto 376, 224, 226 and 228.
         /// </summary>

@@ -5,7 +5,7 @@ namespace SubLotteryMap
     /// </summary>
     public class h_zug_temp_yokobue_reach_chame_nowakugai_single_c_com : MasterClass
     {
-        private int[][] lotteryWeightMap = new int[][] { };
+        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500 },new int[]{ 500 } };
         /// <summary>
         /// Both keys require param[374] to be 4. Any other value makes the lookup return -1, and
         /// nothing is written.

@@ -5,7 +5,7 @@ namespace SubLotteryMap
     /// </summary>
     public class h_zug_temp_yokobue_reach_chame_single_c_com : MasterClass
     {
-        private int[][] lotteryWeightMap = new int[][] { };
+        private int[][] lotteryWeightMap = new int[][] { new int[]{ 500 },new int[]{ 500 } };
         /// <summary>
         /// Keys are read as {param[374], param[146], param[162]}. Row order sets which weight row
         /// applies.
