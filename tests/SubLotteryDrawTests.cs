@@ -34,6 +34,7 @@ public class SubLotteryDrawTests
     [InlineData("h_zug_temp_yokobue_reach_chame_double_com", 376, 374, 4, 146, 130, 162, 201)]
     [InlineData("h_zug_temp_yokobue_reach_chame_single_c_com", 376, 374, 4, 146, 130, 162, 201)]
     [InlineData("h_zug_temp_yokobue_reach_chame_single_lr_com", 376, 374, 4, 146, 130, 162, 201)]
+    [InlineData("h_zug_zureme_bottom_com", 308)]
     [InlineData("h_jap_ykk_shiro_ougi_season_low", 698, 697, 1834, 698, 35, 790, 10)]
     [InlineData("h_jap_ykk_shiro_ougi_season_jitan", 698, 697, 1932, 698, 30, 790, 16)]
     [InlineData("h_zug_wassyoi_success_teishi_zug_for_utichare_single_kaku_com", 168, 1175, 4, 134, 93, 152, 221, 160, 243, 168, 249)]

@@ -7,10 +7,10 @@ namespace SubLotteryMap
     {
         private int[][] lotteryWeightMap = new int[][] { new int[]{ 500 } };
         /// <summary>
-        /// The key row {8} is compared against a key that is always all zero, because nothing in
+        /// The key row {0} matches the key below, which is always all zero, because nothing in
         /// param is read.
         /// </summary>
-        private int[][] keys = new int[][] { new int[]{ 8 } };
+        private int[][] keys = new int[][] { new int[]{ 0 } };
         /// <summary>
         /// Row n is written to the nth of slots 308, 310 and 312.
         /// </summary>
