@@ -136,6 +136,43 @@ public class ScreenTests
     }
 
     [Fact]
+    public void PlayDataGraphShownHasOneMarkerPerLine()
+    {
+        EngineLoop.Reset();
+        GameObject Child(GameObject parent, string name) { var go = new GameObject(name); go.transform.SetParent(parent.transform, false); return go; }
+        UiStatus.haveBallsOrBalance = 0;
+        UiStatus.balanceArray = new UiStatus.BalanceArray[UiStatus.BALANCE_ARRAY_N];
+        UiStatus.balanceArray[0] = new UiStatus.BalanceArray { type = 1, haveBalls = 500 };
+        UiStatus.balanceArray[1] = new UiStatus.BalanceArray { type = 2, time = 1800, haveBalls = 900 };
+        UiStatus.balanceArray[2].type = -1;
+        new GameObject("BallCountText").AddComponent<Text>();
+        var screen = Child(new GameObject("Screens"), "PlayDataGraph");
+        var tabs = Child(Child(screen, "tabContainer"), "Tabs");
+        foreach (string tab in new[] { "Tab1", "Tab2", "TabSelected1", "TabSelected2" }) Child(tabs, tab).AddComponent<Image>();
+        var graph = Child(Child(screen, "GraphPanel"), "Graph").AddComponent<BendGraph>();
+        var gridLine = new GameObject("GridLine").AddComponent<GraphGridLine>();
+        gridLine.gameObject.AddComponent<Text>();
+        graph._VerticalLineGroup = Child(graph.gameObject, "Vertical").AddComponent<VerticalLineGroup>();
+        Set(graph._VerticalLineGroup, "_VerticalGridLinePrefab", gridLine);
+        Set(graph._VerticalLineGroup, "_MaxCountList", new float[5]);
+        graph._HorizontalLineGroup = Child(graph.gameObject, "Horizontal").AddComponent<HorizontalLineGroup>();
+        Set(graph._HorizontalLineGroup, "_VerticalGridLinePrefab", gridLine);
+        Set(graph._HorizontalLineGroup, "_MaxCountList", new[] { 1000, 2000, 4000, 8000, 16000 });
+        var point = Child(graph.gameObject, "CurrentPoint");
+        point.AddComponent<Text>();
+        Set(graph, "_CurrentPointImage", point.AddComponent<CurrentPoint>());
+        Set(graph, "_GraphLinePrefab", new GameObject("Line").AddComponent<RawImage>());
+        Set(graph, "_PointMarkerPrefab", new GameObject("Marker").AddComponent<RawImage>());
+        screen.AddComponent<graphData>();
+
+        for (int i = 0; i < 3; i++) EngineLoop.RunFrame();
+
+        var lines = graph.transform.Cast<Transform>().Where(t => t.name == "Line(Clone)").ToList();
+        Assert.Equal(2, lines.Count);
+        Assert.All(lines, line => Assert.Single(line.Cast<Transform>()));
+    }
+
+    [Fact]
     public void LeavingSendsTheMergedMissionsThatThePlatformAnswersBack()
     {
         var screens = Scene(out _);

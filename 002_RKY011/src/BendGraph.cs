@@ -182,7 +182,8 @@ public class BendGraph : MonoBehaviour {
 
 	/// <summary>
 	/// Draws the segment from point index to index+1, so index must be below _Points.Length - 1.
-	/// Line images are reused by index and created only when missing.
+	/// Line images are reused by index and created only when missing; a new line gets the marker of
+	/// its start point, so a redraw adds no marker.
 	/// </summary>
 	private void DrawLine(int index, float rateX, float rateY, float maxY, float minY, float originY) {
 		RawImage _LineImage;
@@ -191,6 +192,7 @@ public class BendGraph : MonoBehaviour {
 			_LineImage.rectTransform.SetParent (transform);
 			_LineImage.rectTransform.localScale = new Vector3 (1, 1, 1);
 			_Lines.Add (_LineImage);
+			this.SetMarker(_LineImage, _Points[index].type);
 		}
 		_LineImage = _Lines [index];
 		Vector2 nowPoint = _Points [index].position;
@@ -228,7 +230,6 @@ public class BendGraph : MonoBehaviour {
 		// Rotates the line so its local x axis points at the next point; with width = distance it
 		// spans exactly between both.
 		_LineImage.rectTransform.right = gap;
-		this.SetMarker(_LineImage, _Points[index].type);
 	}
 
 	private void UpdateData_NoOverWall(float rateX, float rateY, float maxY, float minY, float originY) {
