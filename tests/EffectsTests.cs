@@ -90,6 +90,26 @@ public class EffectsTests
         Assert.DoesNotContain("Exception:", log);
     }
 
+    // The fan opens at the SP branch; the first press in the button window opens the back fan.
+    [Fact]
+    public void TheFirstPressInTheFanWindowPlaysTheBackFansOpeningMovie()
+    {
+        CriManaPlayer player = null;
+        string log = Quietly(() =>
+        {
+            CommandManager.QueueCommand("A421");
+            CommandManager.QueueCommand("A411");
+            CommandManager.QueueCommand("A402");
+            Frames(40);
+            UIManager.instance.OnPushActionButton();
+            Frames(2);
+            player = DisplayLayerManager.list[66].GetComponent<LayerContents0066.LayerContents0066>().movieUraOugi2.CurrentMoviePlayer;
+        });
+        Assert.Equal(CriManaPlayer.Status.Playing, player.status);
+        Assert.Contains("/Y_JM_005/SC_Y_JM_005_00_obj_ougi01_open_01_01", player.moviePath);
+        Assert.DoesNotContain("Exception:", log);
+    }
+
     [Fact]
     public void AnE621IsAcceptedOnce()
     {

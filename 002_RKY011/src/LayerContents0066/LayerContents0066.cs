@@ -384,9 +384,10 @@ namespace LayerContents0066
                     movieFurimono.SetMovie(movieFilenameFurimono, CriManaPlayer.SetMode.SetOnly);
 
                     movieOugi1.SetMovie(movieFilenameOugiClose, CriManaPlayer.SetMode.SetOnly);
-                    // Both back-fan movies use the closing clip, the same one as movieOugi1.
+                    // The back fan opens with the first press (movieUraOugi2, like movieOugi2) and closes
+                    // with the next (movieUraOugi1, like movieOugi1).
                     movieUraOugi1.SetMovie(movieFilenameOugiClose, CriManaPlayer.SetMode.SetOnly);
-                    movieUraOugi2.SetMovie(movieFilenameOugiClose, CriManaPlayer.SetMode.SetOnly);
+                    movieUraOugi2.SetMovie(movieFilenameOugiOpen, CriManaPlayer.SetMode.SetOnly);
                     movieObj1.SetMovie(movieFilenameWakuClose, CriManaPlayer.SetMode.SetOnly);
 
                     movieOugi2.SetMovie(movieFilenameOugiOpen, CriManaPlayer.SetMode.SetOnly);
